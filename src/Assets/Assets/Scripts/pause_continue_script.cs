@@ -1,0 +1,137 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class pause_continue_script : MonoBehaviour
+{
+    public Texture2D button_image;
+
+    [HideInInspector]
+    public float touch_x;
+
+    [HideInInspector]
+    public float touch_y;
+
+    [HideInInspector]
+    public float width;
+
+    [HideInInspector]
+    public float height;
+
+    [HideInInspector]
+    public float mask_width;
+
+    [HideInInspector]
+    public float mask_height;
+
+    [HideInInspector]
+    public float x;
+
+    [HideInInspector]
+    public float y;
+
+    [HideInInspector]
+    public float mask_x;
+
+    [HideInInspector]
+    public float mask_y;
+
+    private GameObject[] all_obj;
+
+    private GameObject curr_obj;
+
+    public int active2;
+
+    public int end;
+
+    private float scale;
+
+    public pause_continue_script()
+    {
+        active2 = 1;
+        scale = 1;
+    }
+
+    public virtual void Start()
+    {
+        width = Screen.width / 4.5f;
+        height = Screen.height / 3.5f;
+        x = Screen.width - (width * 2.9f);
+        y = height / 3;
+        mask_width = width;
+        mask_height = height;
+        mask_x = x;
+        mask_y = y;
+        if (mask_width != width)
+        {
+            float cut = mask_width - width;
+            mask_x = mask_x - cut / 2;
+        }
+        if (mask_height != height)
+        {
+            float cut = mask_height - height;
+            mask_y = mask_y - cut / 2;
+        }
+        x += Screen.width / 3;
+    }
+
+    public virtual void Update()
+    {
+        if (end == 0)
+        {
+            if (active2 == 1)
+            {
+                float fire_x = Input.mousePosition.x;
+                float fire_y = Screen.height - Input.mousePosition.y;
+                int pause_2;
+                if (!(Screen.height - Input.mousePosition.y <= y))
+                {
+                    if (!(Screen.height - Input.mousePosition.y >= y + height))
+                    {
+                        if (!(Input.mousePosition.x <= x))
+                        {
+                            if (!(Input.mousePosition.x >= x + width))
+                            {
+                                scale = 1.1f;
+                                if (Input.GetMouseButtonDown(0))
+                                {
+                                    UnityEngine.Object.Destroy(gameObject);
+                                    GameObject self = GameObject.Find("pause_back(Clone)");
+                                    pause_back_script self_script = (pause_back_script)self.GetComponent("pause_back_script");
+                                    self_script.end = 1;
+                                    GameObject self_2 = GameObject.Find("pause_exit(Clone)");
+                                    UnityEngine.Object.Destroy(self_2);
+                                    GameObject self_3 = GameObject.Find("pause_options(Clone)");
+                                    UnityEngine.Object.Destroy(self_3);
+                                    Time.timeScale = 1;
+                                    all_obj = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+                                    foreach (GameObject c in all_obj)
+                                    {
+                                        if (c.name != "pause_controller")
+                                            c.SendMessage("play", SendMessageOptions.DontRequireReceiver);
+                                    }
+                                }
+                                return;
+                            }
+                        }
+                    }
+                }
+                scale = 1;
+            }
+        }
+        else
+        {
+            x += 15;
+            if (!(x <= Screen.width))
+            {
+                UnityEngine.Object.Destroy(gameObject);
+            }
+        }
+    }
+
+    public virtual void OnGUI()
+    {
+        GUIUtility.ScaleAroundPivot(new Vector2(scale, scale), new Vector2(x + width / 2, y + height / 2));
+        GUI.DrawTexture(new Rect(x, y, width, height), button_image);
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class pause_options_script : MonoBehaviour
+{
+    public Texture2D button_image;
+
+    [HideInInspector]
+    public float touch_x;
+
+    [HideInInspector]
+    public float touch_y;
+
+    [HideInInspector]
+    public float width;
+
+    [HideInInspector]
+    public float height;
+
+    [HideInInspector]
+    public float mask_width;
+
+    [HideInInspector]
+    public float mask_height;
+
+    [HideInInspector]
+    public float x;
+
+    [HideInInspector]
+    public float y;
+
+    [HideInInspector]
+    public float mask_x;
+
+    [HideInInspector]
+    public float mask_y;
+
+    public GameObject options_back;
+
+    public GameObject options_sound;
+
+    public GameObject options_music;
+
+    public GameObject options_play;
+
+    public GameObject options_slider;
+
+    public int active2;
+
+    public int end;
+
+    private float scale;
+
+    public pause_options_script()
+    {
+        active2 = 1;
+        scale = 1;
+    }
+
+    public virtual void Start()
+    {
+        width = Screen.width / 6;
+        height = Screen.height / 5;
+        x = Screen.width - (width*3.5f);
+        y = height * 2.25f;
+        mask_width = width;
+        mask_height = height;
+        mask_x = x;
+        mask_y = y;
+        if (mask_width != width)
+        {
+            float cut = mask_width - width;
+            mask_x = mask_x - cut / 2;
+        }
+        if (mask_height != height)
+        {
+            float cut = mask_height - height;
+            mask_y = mask_y - cut / 2;
+        }
+        x += Screen.width / 3;
+    }
+
+    public virtual void Update()
+    {
+        if (end == 0)
+        {
+            if (active2 == 1)
+            {
+                float fire_x = Input.mousePosition.x;
+                float fire_y = Screen.height - Input.mousePosition.y;
+                if (!(Screen.height - Input.mousePosition.y <= y))
+                {
+                    if (!(Screen.height - Input.mousePosition.y >= y + height))
+                    {
+                        if (!(Input.mousePosition.x <= x))
+                        {
+                            if (!(Input.mousePosition.x >= x + width))
+                            {
+                                scale = 1.1f;
+                                if (Input.GetMouseButtonDown(0))
+                                {
+                                    UnityEngine.Object.Instantiate(options_play, transform.position, transform.rotation);
+                                    UnityEngine.Object.Instantiate(options_music, transform.position, transform.rotation);
+                                    UnityEngine.Object.Instantiate(options_slider, transform.position, transform.rotation);
+                                    UnityEngine.Object.Instantiate(options_sound, transform.position, transform.rotation);
+                                    UnityEngine.Object.Instantiate(options_back, transform.position, transform.rotation);
+                                }
+                                return;
+                            }
+                        }
+                    }
+                }
+                scale = 1;
+            }
+        }
+        else
+        {
+            x += 15;
+            if (!(x <= Screen.width))
+            {
+                UnityEngine.Object.Destroy(gameObject);
+            }
+        }
+    }
+
+    public virtual void OnGUI()
+    {
+        GUIUtility.ScaleAroundPivot(new Vector2(scale, scale), new Vector2(x + width / 2, y + height / 2));
+        GUI.DrawTexture(new Rect(x, y, width, height), button_image);
+    }
+}

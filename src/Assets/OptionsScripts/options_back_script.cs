@@ -1,0 +1,111 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class options_back_script : MonoBehaviour
+{
+	public Texture2D back;
+	private float width;
+	private float height;
+	private float x;
+	private float y;
+	public int end;
+	public options_back_script()
+	{
+		this.width = (float)Screen.width;
+		this.height = (float)Screen.height;
+		this.y = (float)Screen.height - this.height * 0.4f;
+	}
+	public void Start()
+	{
+	}
+	public void Update()
+	{
+		int num = 15;
+		if (this.end == 0)
+		{
+			GameObject gameObject = GameObject.Find("pause_back(Clone)");
+			if (gameObject != null)
+			{
+				pause_back_script pause_back_script = gameObject.GetComponent("pause_back_script") as pause_back_script;
+				pause_back_script.active2 = 0;
+				if (pause_back_script.x < (float)Screen.width)
+				{
+					pause_back_script.x = pause_back_script.x + (float)num;
+				}
+				else
+				{
+					UnityEngine.Object.Destroy(gameObject);
+				}
+			}
+			GameObject gameObject2 = GameObject.Find("pause_options(Clone)");
+			if (gameObject2 != null)
+			{
+				pause_options_script pause_options_script = gameObject2.GetComponent("pause_options_script") as pause_options_script;
+				pause_options_script.active2 = 0;
+				if (pause_options_script.x < (float)Screen.width)
+				{
+					pause_options_script.x = pause_options_script.x + (float)num;
+				}
+				else
+				{
+					UnityEngine.Object.Destroy(gameObject2);
+				}
+			}
+			GameObject gameObject3 = GameObject.Find("pause_continue(Clone)");
+			if (gameObject3 != null)
+			{
+				pause_continue_script pause_continue_script = gameObject3.GetComponent("pause_continue_script") as pause_continue_script;
+				pause_continue_script.active2 = 0;
+				if (pause_continue_script.x < (float)Screen.width)
+				{
+					pause_continue_script.x = pause_continue_script.x + (float)num;
+				}
+				else
+				{
+					UnityEngine.Object.Destroy(gameObject3);
+				}
+			}
+			GameObject gameObject4 = GameObject.Find("pause_exit(Clone)");
+			if (gameObject4 != null)
+			{
+				pause_exit_script pause_exit_script = gameObject4.GetComponent("pause_exit_script") as pause_exit_script;
+				pause_exit_script.active2 = 0;
+				if (pause_exit_script.x < (float)Screen.width)
+				{
+					pause_exit_script.x = pause_exit_script.x + (float)num;
+				}
+				else
+				{
+					UnityEngine.Object.Destroy(gameObject4);
+				}
+			}
+			if (this.y > (float)Screen.height - this.height)
+			{
+				this.y -= (float)(num * 2);
+				if (this.y < (float)Screen.height - this.height)
+				{
+					this.y = 0f;
+				}
+			}
+		}
+		else
+		{
+			this.y += 20f;
+			if (this.y > (float)Screen.height)
+			{
+				UnityEngine.Object.Destroy(base.gameObject);
+				GameObject gameObject5 = GameObject.Find("button_pause");
+				button_pause_script button_pause_script = gameObject5.GetComponent("button_pause_script") as button_pause_script;
+				button_pause_script.pause = 0;
+			}
+		}
+	}
+	public void OnGUI()
+	{
+		GUI.DrawTexture(new Rect(this.x, this.y, this.width, this.height), this.back);
+	}
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,129 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class options_play_script : MonoBehaviour
+{
+	public Texture2D button_image;
+	[HideInInspector]
+	public float touch_x;
+	[HideInInspector]
+	public float touch_y;
+	[HideInInspector]
+	public float width;
+	[HideInInspector]
+	public float height;
+	[HideInInspector]
+	public float mask_width;
+	[HideInInspector]
+	public float mask_height;
+	[HideInInspector]
+	public float x;
+	[HideInInspector]
+	public float y;
+	[HideInInspector]
+	public float mask_x;
+	[HideInInspector]
+	public float mask_y;
+	public int active2;
+	public int end;
+	private float scale;
+	public options_play_script()
+	{
+		this.active2 = 1;
+		this.scale = 1f;
+	}
+	public void Start()
+	{
+		this.width = (float)Screen.width / 4.3f;
+		this.height = (float)Screen.height / 3.3f;
+		this.x = (float)Screen.width - this.width * 1.7f;
+		this.y = (float)Screen.height - this.height * 1.05f;
+		this.mask_width = this.width;
+		this.mask_height = this.height;
+		this.mask_x = this.x;
+		this.mask_y = this.y;
+		if (this.mask_width != this.width)
+		{
+			float num = this.mask_width - this.width;
+			this.mask_x -= num / 2f;
+		}
+		if (this.mask_height != this.height)
+		{
+			float num2 = this.mask_height - this.height;
+			this.mask_y -= num2 / 2f;
+		}
+		this.y += (float)(Screen.height / 3);
+	}
+	public void Update()
+	{
+		int num = 15;
+		if (this.end == 0)
+		{
+			if (this.active2 == 1)
+			{
+				if ((float)Screen.height - Input.mousePosition.y > this.y && (float)Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
+				{
+					this.scale = 1.1f;
+					if (Input.GetMouseButtonDown(0) && GameObject.Find("pause_back(Clone)") == null)
+					{
+						GameObject gameObject = GameObject.Find("options_back(Clone)");
+						options_back_script options_back_script = gameObject.GetComponent("options_back_script") as options_back_script;
+						options_back_script.end = 1;
+						GameObject gameObject2 = GameObject.Find("options_sound(Clone)");
+						options_sound_script options_sound_script = gameObject2.GetComponent("options_sound_script") as options_sound_script;
+						options_sound_script.end = 1;
+						GameObject gameObject3 = GameObject.Find("options_music(Clone)");
+						options_music_script options_music_script = gameObject3.GetComponent("options_music_script") as options_music_script;
+						options_music_script.end = 1;
+						GameObject gameObject4 = GameObject.Find("options_play(Clone)");
+						options_play_script options_play_script = gameObject4.GetComponent("options_play_script") as options_play_script;
+						options_play_script.end = 1;
+						GameObject gameObject5 = GameObject.Find("sens_slider(Clone)");
+						sens_slider_script sens_slider_script = gameObject5.GetComponent("sens_slider_script") as sens_slider_script;
+						sens_slider_script.end = 1;
+						Time.timeScale = 1f;
+						GameObject[] array = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+						GameObject[] array2 = array;
+						for (int i = 0; i < array2.Length; i++)
+						{
+							GameObject gameObject6 = array2[i];
+							if (gameObject6.name != "pause_controller")
+							{
+								gameObject6.SendMessage("play", SendMessageOptions.DontRequireReceiver);
+							}
+						}
+					}
+				}
+				else
+				{
+					this.scale = 1f;
+				}
+				if (this.y > (float)Screen.height - this.height * 1.05f)
+				{
+					this.y -= (float)num;
+					if (this.y < (float)Screen.height - this.height * 1.05f)
+					{
+						this.y = (float)Screen.height - this.height * 1.05f;
+					}
+				}
+			}
+		}
+		else
+		{
+			this.y += 20f;
+			if (this.y > (float)Screen.height)
+			{
+				UnityEngine.Object.Destroy(base.gameObject);
+			}
+		}
+	}
+	public void OnGUI()
+	{
+		GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(this.x + this.width / 2f, this.y + this.height / 2f));
+		GUI.DrawTexture(new Rect(this.x, this.y, this.width, this.height), this.button_image);
+	}
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,591 @@
+using UnityEngine;
+
+[System.Serializable]
+public class triple_bullet_script : MonoBehaviour
+{
+    private float speed = 10;
+
+    private Vector3 pos_bullet;
+
+    private GameObject my_gg;
+    private gg_script my_gg_script;
+
+    private GameObject my_camera;
+
+    public float point_x;
+
+    public float point_y;
+
+    private Vector3 pos_enemy;
+
+    //------------------------------------------------------------------
+    private GameObject[] all_tank1;
+	private tank1_script curr_tank1_script;
+    private float tank1_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_f16;
+	private f16_script curr_f16_script;
+    private float f16_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_ling;
+	private ling_script curr_ling_script;
+    private float ling_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_mig29;
+	private mig29_script curr_mig29_script;
+    private float mig29_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_bronco;
+	private bronco_script curr_bronco_script;
+    private float bronco_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_stealth;
+	private stealth_script curr_stealth_script;
+    private float stealth_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_tank2;
+	private tank2_script curr_tank2_script;
+    private float tank2_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_f111;
+	private f111_script curr_f111_script;
+    private float f111_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_gunsite;
+	private gunsite_script curr_gunsite_script;
+    private float gunsite_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_mig29_2;
+	private mig29_2_script curr_mig29_2_script;
+    private float mig29_2_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_truck;
+	private truck_script curr_truck_script;
+    private float truck_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_tank3;
+	private tank3_script curr_tank3_script;
+    private float tank3_size = 0.07f;
+    //------------------------------------------------------------------
+    private GameObject[] all_boss1;
+	private boss1_script curr_boss1_script;
+    private float boss1_size = 0.05f;
+    //------------------------------------------------------------------
+    private GameObject[] all_boss2;
+	private boss2_script curr_boss2_script;
+    private float boss2_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_boss3;
+	private boss3_script curr_boss3_script;
+    private float boss3_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_train1;
+	private train1_script curr_train1_script;
+    private float train1_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_train2;
+	private train2_script curr_train2_script;
+    private float train2_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_booth;
+	private booth_script curr_booth_script;
+    private float booth_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_boss5_core;
+	private boss5_core_script curr_boss5_core_script;
+    private float boss5_core_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_kosmo;
+	private kosmo_script curr_kosmo_script;
+    private float kosmo_size = 0.08f;
+	//------------------------------------------------------------------
+    private GameObject[] all_boss4;
+	private boss4_script curr_boss4_script;
+    private float boss4_size = 0.08f;
+	//------------------------------------------------------------------
+
+	private int verefy_rel = 0;
+
+	void Start()
+	{
+        my_gg = GameObject.Find ("gg");
+        my_gg_script = my_gg.GetComponent("gg_script") as gg_script;
+        my_camera = GameObject.Find ("camera");
+        all_tank1 = GameObject.FindGameObjectsWithTag("tank1");
+        all_tank2 = GameObject.FindGameObjectsWithTag("tank2");
+        all_f16 = GameObject.FindGameObjectsWithTag("f16");
+        all_ling = GameObject.FindGameObjectsWithTag("ling");
+        all_mig29 = GameObject.FindGameObjectsWithTag("mig29");
+        all_bronco = GameObject.FindGameObjectsWithTag("bronco");
+        all_stealth = GameObject.FindGameObjectsWithTag("stealth");
+        all_f111 = GameObject.FindGameObjectsWithTag("f111");
+        all_gunsite = GameObject.FindGameObjectsWithTag("gunsite");
+        all_mig29_2 = GameObject.FindGameObjectsWithTag("mig29_2");
+        all_truck = GameObject.FindGameObjectsWithTag("truck");
+        all_tank3 = GameObject.FindGameObjectsWithTag("tank3");
+        all_boss1 = GameObject.FindGameObjectsWithTag("boss1");
+        all_boss2 = GameObject.FindGameObjectsWithTag("boss2");
+        all_boss3 = GameObject.FindGameObjectsWithTag("boss3");
+        all_train1 = GameObject.FindGameObjectsWithTag("train1");
+		all_train2 = GameObject.FindGameObjectsWithTag("train2");
+		all_booth = GameObject.FindGameObjectsWithTag("booth");
+		all_boss5_core = GameObject.FindGameObjectsWithTag("boss5_core");
+		all_kosmo = GameObject.FindGameObjectsWithTag("kosmo");
+		all_boss4 = GameObject.FindGameObjectsWithTag("boss4");
+	}
+
+	void Update()
+	{
+        speed += 1;
+        transform.Translate(Vector3.forward * speed);
+        if(transform.position.z > my_camera.transform.position.z + 500)
+        {
+            Destroy(this.gameObject);
+        }
+
+		verefy_rel += 1;
+		if(verefy_rel > 2)
+		{
+			verefy_rel = 0;
+			pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
+
+			foreach(GameObject all_arr in all_tank1)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -tank1_size && point_x < tank1_size && point_y > -tank1_size && point_y < tank1_size)
+					{
+						curr_tank1_script = all_arr.GetComponent("tank1_script") as tank1_script;
+						curr_tank1_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_f16)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -f16_size && point_x < f16_size && point_y > -f16_size && point_y < f16_size)
+					{
+						curr_f16_script = all_arr.GetComponent("f16_script") as f16_script;
+						curr_f16_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_ling)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -ling_size && point_x < ling_size && point_y > -ling_size && point_y < ling_size)
+					{
+						curr_ling_script = all_arr.GetComponent("ling_script") as ling_script;
+						curr_ling_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_mig29)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -mig29_size && point_x < mig29_size && point_y > -mig29_size && point_y < mig29_size)
+					{
+						curr_mig29_script = all_arr.GetComponent("mig29_script") as mig29_script;
+						curr_mig29_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_bronco)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -bronco_size && point_x < bronco_size && point_y > -bronco_size && point_y < bronco_size)
+					{
+						curr_bronco_script = all_arr.GetComponent("bronco_script") as bronco_script;
+						curr_bronco_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_stealth)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -stealth_size && point_x < stealth_size && point_y > -stealth_size && point_y < stealth_size)
+					{
+						curr_stealth_script = all_arr.GetComponent("stealth_script") as stealth_script;
+						curr_stealth_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_tank2)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -tank2_size && point_x < tank2_size && point_y > -tank2_size && point_y < tank2_size)
+					{
+						curr_tank2_script = all_arr.GetComponent("tank2_script") as tank2_script;
+						curr_tank2_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_f111)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -f111_size && point_x < f111_size && point_y > -f111_size && point_y < f111_size)
+					{
+						curr_f111_script = all_arr.GetComponent("f111_script") as f111_script;
+						curr_f111_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_gunsite)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -gunsite_size && point_x < gunsite_size && point_y > -gunsite_size && point_y < gunsite_size)
+					{
+						curr_gunsite_script = all_arr.GetComponent("gunsite_script") as gunsite_script;
+						curr_gunsite_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_mig29_2)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -mig29_2_size && point_x < mig29_2_size && point_y > -mig29_2_size && point_y < mig29_2_size)
+					{
+						curr_mig29_2_script = all_arr.GetComponent("mig29_2_script") as mig29_2_script;
+						curr_mig29_2_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_truck)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -truck_size && point_x < truck_size && point_y > -truck_size && point_y < truck_size)
+					{
+						curr_truck_script = all_arr.GetComponent("truck_script") as truck_script;
+						curr_truck_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_tank3)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -tank3_size && point_x < tank3_size && point_y > -tank3_size && point_y < tank3_size)
+					{
+						curr_tank3_script = all_arr.GetComponent("tank3_script") as tank3_script;
+						curr_tank3_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_boss1)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(point_x > -boss1_size && point_x < boss1_size && point_y > -boss1_size && point_y < boss1_size)
+					{
+						curr_boss1_script = all_arr.GetComponent("boss1_script") as boss1_script;
+						curr_boss1_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_boss2)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -boss2_size && point_x < boss2_size && point_y > -boss2_size && point_y < boss2_size)
+					{
+						curr_boss2_script = all_arr.GetComponent("boss2_script") as boss2_script;
+						curr_boss2_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_boss3)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -boss3_size && point_x < boss3_size && point_y > -boss3_size && point_y < boss3_size)
+					{
+						curr_boss3_script = all_arr.GetComponent("boss3_script") as boss3_script;
+						curr_boss3_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_train1)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -train1_size && point_x < train1_size && point_y > -train1_size / 1.3f && point_y < train1_size / 1.3f)
+					{
+						curr_train1_script = all_arr.GetComponent("train1_script") as train1_script;
+						curr_train1_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_train2)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -train2_size && point_x < train2_size && point_y > -train2_size / 1.3f  && point_y < train2_size / 1.3f)
+					{
+						curr_train2_script = all_arr.GetComponent("train2_script") as train2_script;
+						curr_train2_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_booth)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -booth_size && point_x < booth_size && point_y > -booth_size && point_y < booth_size)
+					{
+						curr_booth_script = all_arr.GetComponent("booth_script") as booth_script;
+						curr_booth_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_boss5_core)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -boss5_core_size && point_x < boss5_core_size && point_y > -boss5_core_size && point_y < boss5_core_size)
+					{
+						curr_boss5_core_script = all_arr.GetComponent("boss5_core_script") as boss5_core_script;
+						curr_boss5_core_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_kosmo)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1)
+					if(point_x > -kosmo_size && point_x < kosmo_size && point_y > -kosmo_size && point_y < kosmo_size)
+					{
+						curr_kosmo_script = all_arr.GetComponent("kosmo_script") as kosmo_script;
+						curr_kosmo_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+			foreach(GameObject all_arr in all_boss4)
+			{
+				if(all_arr != null)
+				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 600))
+				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				{
+					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					point_x = pos_enemy.x - pos_bullet.x; 
+					point_y = pos_enemy.y - pos_bullet.y; 
+
+					curr_boss4_script = all_arr.GetComponent("boss4_script") as boss4_script;
+
+					float point_y_plus = 0;
+					if(curr_boss4_script.mode == 1 && curr_boss4_script.mode1_z == 2)
+					{
+					point_y_plus = 3;
+					}
+					else
+					{
+					point_y_plus = 1;
+					}
+
+
+					if(pos_enemy.y > 0 && pos_enemy.y < 1.5f)
+					if(point_x > -boss4_size && point_x < boss4_size && point_y > -boss4_size * point_y_plus && point_y < boss4_size * point_y_plus)
+					{
+						
+						curr_boss4_script.hp -= 3;
+						my_gg_script.money += 4;
+						Destroy(this.gameObject);
+					}
+				}
+			}
+			//------------------------------------------------------------------------------
+		}//verefy_rel
+	}
+	public void pause()
+	{
+		enabled = false;
+	}
+
+	public void play()
+	{
+		enabled = true;
+	}
+}

@@ -1,0 +1,124 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class bonus_bomb_script : MonoBehaviour
+{
+    public bonus_bomb_script()
+    {
+        this.speed = 0.5f;
+    }
+
+    public virtual void Start()
+    {
+        this.my_gg = global::UnityEngine.GameObject.Find("gg");
+        this.my_gg_script = this.my_gg.GetComponent("gg_script") as global::gg_script;
+        this.my_camera = global::UnityEngine.GameObject.Find("camera");
+        this.transform.localScale = this.transform.localScale + this.transform.localScale / ((float) 5);
+    }
+
+    public virtual void Update()
+    {
+        float angle;
+        float pos_x;
+        float pos_y;
+        float pos_z;
+        global::UnityEngine.Vector3 position;
+        if (this.one_gg_load == 0)
+        {
+            this.one_gg_load = 1;
+        }
+        angle = global::UnityEngine.Mathf.Atan2(this.transform.position.z - my_gg.transform.position.z,this.transform.position.x - my_gg.transform.position.x);
+        pos_x = this.transform.position.x + global::UnityEngine.Mathf.Cos(angle) * -this.speed;
+        position = this.transform.position;
+        position.x = pos_x;
+        this.transform.position = position;
+        pos_z = this.transform.position.z + global::UnityEngine.Mathf.Sin(angle) * -this.speed;
+        position = this.transform.position;
+        position.z = pos_z;
+        this.transform.position = position;
+        if (!(this.transform.position.x >= 734))
+        {
+            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+        }
+        if (!(this.transform.position.x <= 1078))
+        {
+            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+        }
+        if (!(this.transform.position.z >= this.my_camera.transform.position.z - 50))
+        {
+            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+        }
+        if (!(this.transform.position.y <= this.my_gg.transform.position.y))
+        {
+            pos_y = this.transform.position.y - 5;
+            position = this.transform.position;
+            position.y = pos_y;
+            this.transform.position = position;
+            if (!(this.transform.position.y >= this.my_gg.transform.position.y))
+            {
+                pos_y = this.my_gg.transform.position.y;
+                position = this.transform.position;
+                position.y = pos_y;
+                this.transform.position = position;
+            }
+        }
+        if (!(this.transform.position.y >= this.my_gg.transform.position.y))
+        {
+            pos_y = this.transform.position.y + 5;
+            position = this.transform.position;
+            position.y = pos_y;
+            this.transform.position = position;
+            if (!(this.transform.position.y <= this.my_gg.transform.position.y))
+            {
+                pos_y = this.my_gg.transform.position.y;
+                position = this.transform.position;
+                position.y = pos_y;
+                this.transform.position = position;
+            }
+        }
+    }
+
+    public virtual void pause()
+    {
+        this.enabled = false;
+    }
+
+    public virtual void play()
+    {
+        this.enabled = true;
+    }
+
+    public virtual void OnCollisionEnter(global::UnityEngine.Collision coll)
+    {
+        if (coll.gameObject.name == "gg")
+        {
+            this.my_gg_script.bomb_level = this.my_gg_script.bomb_level + 1;
+            if (this.my_gg_script.bomb_level > 4)
+            {
+                this.my_gg_script.bomb_level = 4;
+            }
+            global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.my_text),this.transform.position,((global::UnityEngine.Component) this).transform.rotation);
+            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+            if (this.my_gg_script.sound_enabled == 1)
+            {
+                global::UnityEngine.AudioSource.PlayClipAtPoint(this.sound_bonus,this.transform.position);
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+        
+    }
+
+    private float offset;
+    private int rel;
+    public global::UnityEngine.AudioClip sound_bonus;
+    public global::UnityEngine.GameObject my_text;
+    private int one_gg_load;
+    private global::UnityEngine.GameObject my_gg;
+    private global::gg_script my_gg_script;
+    private global::UnityEngine.GameObject my_camera;
+    private float speed;
+}

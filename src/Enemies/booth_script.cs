@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class booth_script : enemy_script
+{
+}

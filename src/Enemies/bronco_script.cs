@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class bronco_script : enemy_script
+{
+}

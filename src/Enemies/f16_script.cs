@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class f16_script : enemy_script
+{
+}

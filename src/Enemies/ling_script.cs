@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class ling_script : enemy_script
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class mig29_script : enemy_script
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class stealth_script : enemy_script
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class tank1_script : enemy_script
+{
+}

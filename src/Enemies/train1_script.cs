@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class train1_script : enemy_script
+{
+}

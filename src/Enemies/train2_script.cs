@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class train2_script : enemy_script
+{
+}

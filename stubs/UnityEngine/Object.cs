@@ -35,7 +35,7 @@ namespace UnityEngine
 
         public override bool Equals(object other)
         {
-            return other is Object o ? this == o : other == null && destroyed;
+            return ReferenceEquals(this, other);
         }
 
         public override int GetHashCode()

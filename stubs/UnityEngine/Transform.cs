@@ -30,10 +30,10 @@ namespace UnityEngine
 
         internal void SetParent(Transform value)
         {
-            if (parentTransform != null)
+            if ((object)parentTransform != null)
                 parentTransform.children.Remove(this);
             parentTransform = value;
-            if (value == null)
+            if ((object)value == null)
                 return;
             value.children.Add(this);
             if (value.gameObject.prefab)
@@ -42,14 +42,14 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get { return parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition); }
-            set { localPosition = parentTransform == null ? value : parentTransform.InverseTransformPoint(value); }
+            get { return (object)parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition); }
+            set { localPosition = (object)parentTransform == null ? value : parentTransform.InverseTransformPoint(value); }
         }
 
         public Quaternion rotation
         {
-            get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
-            set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
+            get { return (object)parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
+            set { localRotation = (object)parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
         }
 
         public Vector3 eulerAngles
@@ -61,18 +61,18 @@ namespace UnityEngine
         // Scale of the object in the world (exact for unrotated parents, which is all the game has).
         public Vector3 lossyScale
         {
-            get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
+            get { return (object)parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
         }
 
         public Vector3 TransformPoint(Vector3 point)
         {
             Vector3 inParent = localPosition + localRotation * Vector3.Scale(localScale, point);
-            return parentTransform == null ? inParent : parentTransform.TransformPoint(inParent);
+            return (object)parentTransform == null ? inParent : parentTransform.TransformPoint(inParent);
         }
 
         public Vector3 InverseTransformPoint(Vector3 point)
         {
-            Vector3 inParent = parentTransform == null ? point : parentTransform.InverseTransformPoint(point);
+            Vector3 inParent = (object)parentTransform == null ? point : parentTransform.InverseTransformPoint(point);
             Vector3 local = Quaternion.Inverse(localRotation) * (inParent - localPosition);
             return new Vector3(Divide(local.x, localScale.x), Divide(local.y, localScale.y), Divide(local.z, localScale.z));
         }

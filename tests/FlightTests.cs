@@ -21,8 +21,12 @@ public class FlightTests
     public void Helicopter_follows_the_mouse_inside_the_view_while_the_view_scrolls()
     {
         var game = new Game();
-        game.Load("scene1", "current_helic", "2");
+        game.Enter("scene1", "current_helic", "2");
+        Game.Script<gg_creater_script>("1gg_creater").all_gg[2].tag = "chosen";
+        game.Run("frames 1");
         GameObject gg = GameObject.Find("gg");
+        Assert.Equal("chosen", gg.tag);
+        Assert.True(Gg().vint.transform.parent == gg.transform);
         Transform camera = GameObject.Find("camera").transform;
         Vector3 start = gg.transform.position;
         float cameraZ = camera.position.z;

@@ -32,13 +32,18 @@ public class Game
         Run("frames 2");
     }
 
-    // A level as the menus leave it: their defaults, then the choices given as key, value, ...
-    public void Load(string level, params string[] prefs)
+    // A level as the menus leave it (their defaults, then the choices given as key, value, ...), before its first frame.
+    public void Enter(string level, params string[] prefs)
     {
         ToMenu();
         for (int i = 0; i < prefs.Length; i += 2)
             PlayerPrefs.SetString(prefs[i], prefs[i + 1]);
         Host.LoadLevel(level);
+    }
+
+    public void Load(string level, params string[] prefs)
+    {
+        Enter(level, prefs);
         Run("frames 1");
     }
 

@@ -41,6 +41,7 @@ public class FlightTests
         game.Run("move 640 0", "frames 40");
         Assert.InRange(View(gg).y, 0.6f, 1);
         Assert.InRange(View(gg).x, 0, 1);
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]
@@ -56,6 +57,7 @@ public class FlightTests
         game.Until(100, () => tank2 == null);
         Assert.True(tank2 == null);
         Assert.NotNull(GameObject.Find("exp1(Clone)"));
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]
@@ -88,6 +90,7 @@ public class FlightTests
         Assert.Equal("1", Game.Pref("bomb_count"));
         game.Run("frames 20");
         Assert.True(tank1 == null || tank1.hp < 10);
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]

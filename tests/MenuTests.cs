@@ -172,6 +172,7 @@ public class MenuTests
         game.Click("button_menu_helic");
         Assert.Equal("menu_helicopter", Host.Level);
         Assert.Equal("1", Game.Pref("current_level"));
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]
@@ -217,6 +218,7 @@ public class MenuTests
         Assert.Equal("scene4", Host.Level);
         Assert.Equal("1", Game.Pref("current_helic"));
         Assert.Equal("", Game.Pref("bomb_usual"));
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]

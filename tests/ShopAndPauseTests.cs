@@ -50,6 +50,7 @@ public class ShopAndPauseTests
         Assert.Equal(1, Time.timeScale);
         Assert.True(Gg().enabled);
         Assert.Equal(1, Game.Script<screen_gui_script>("screen_gui").draw_gui);
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]
@@ -93,6 +94,7 @@ public class ShopAndPauseTests
         game.Click("pause_exit");
         Assert.Equal("menu_mission", Host.Level);
         Assert.Equal(1, Time.timeScale);
+        Assert.Empty(Host.Errors);
     }
 
     [Fact]
@@ -133,5 +135,6 @@ public class ShopAndPauseTests
         Assert.Null(GameObject.Find("sens_slider(Clone)"));
         Assert.Equal(value.ToString(), Game.Pref("sens_value"));
         Assert.Equal(0, Game.Script<button_pause_script>("button_pause").pause);
+        Assert.Empty(Host.Errors);
     }
 }

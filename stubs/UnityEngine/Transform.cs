@@ -55,7 +55,6 @@ namespace UnityEngine
         public Vector3 eulerAngles
         {
             get { return rotation.eulerAngles; }
-            set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
         }
 
         // Scale of the object in the world (exact for unrotated parents, which is all the game has).

@@ -21,10 +21,6 @@ public class enemy_script : MonoBehaviour
 
     private Vector3 pos;
 
-    private Vector3 aim;
-
-    private float flight;
-
     private GameObject my_gg;
 
     private gg_script my_gg_script;
@@ -58,8 +54,8 @@ public class enemy_script : MonoBehaviour
                 {
                     fire_rel = 0;
                     // Aimed where the helicopter will be when the bullet gets there: the view scrolls on meanwhile.
-                    flight = Vector3.Distance(my_gg.transform.position, transform.position) / ((enemy_bullet1_script)bullet.GetComponent("enemy_bullet1_script")).speed;
-                    aim = my_gg.transform.position + new Vector3(0, 0, my_gg_script.scroll_speed * flight);
+                    float flight = Vector3.Distance(my_gg.transform.position, transform.position) / ((enemy_bullet1_script)bullet.GetComponent("enemy_bullet1_script")).speed;
+                    Vector3 aim = my_gg.transform.position + new Vector3(0, 0, my_gg_script.scroll_speed * flight);
                     Instantiate(bullet, transform.position, Quaternion.LookRotation(aim - transform.position));
                 }
             }

@@ -43,11 +43,6 @@ namespace UnityEngine
             return id;
         }
 
-        public override string ToString()
-        {
-            return name;
-        }
-
         public static void Destroy(Object o)
         {
             Host.Destroy(o, 0);

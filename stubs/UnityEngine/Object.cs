@@ -116,12 +116,12 @@ namespace UnityEngine
 
         public Component GetComponent(string type)
         {
-            return components.Find(c => !c.destroyed && c.GetType().Name == type);
+            return components.Find(c => c.GetType().Name == type);
         }
 
         public T GetComponent<T>() where T : Component
         {
-            return (T)components.Find(c => !c.destroyed && c is T);
+            return (T)components.Find(c => c is T);
         }
 
         public void SendMessage(string methodName, SendMessageOptions options)

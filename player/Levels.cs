@@ -5,15 +5,13 @@ using UnityEngine;
 public static class Levels
 {
     // The 21 enemy kinds, in the order they are placed; the tag and name are the kind.
-    static readonly Func<GameObject, enemy_script>[] Enemies =
+    static readonly Type[] Enemies =
     {
-        g => g.AddComponent<tank1_script>(), g => g.AddComponent<tank2_script>(), g => g.AddComponent<tank3_script>(),
-        g => g.AddComponent<f16_script>(), g => g.AddComponent<ling_script>(), g => g.AddComponent<mig29_script>(),
-        g => g.AddComponent<mig29_2_script>(), g => g.AddComponent<bronco_script>(), g => g.AddComponent<stealth_script>(),
-        g => g.AddComponent<f111_script>(), g => g.AddComponent<gunsite_script>(), g => g.AddComponent<truck_script>(),
-        g => g.AddComponent<boss1_script>(), g => g.AddComponent<boss2_script>(), g => g.AddComponent<boss3_script>(),
-        g => g.AddComponent<boss4_script>(), g => g.AddComponent<boss5_core_script>(), g => g.AddComponent<train1_script>(),
-        g => g.AddComponent<train2_script>(), g => g.AddComponent<booth_script>(), g => g.AddComponent<kosmo_script>(),
+        typeof(tank1_script), typeof(tank2_script), typeof(tank3_script), typeof(f16_script), typeof(ling_script),
+        typeof(mig29_script), typeof(mig29_2_script), typeof(bronco_script), typeof(stealth_script), typeof(f111_script),
+        typeof(gunsite_script), typeof(truck_script), typeof(boss1_script), typeof(boss2_script), typeof(boss3_script),
+        typeof(boss4_script), typeof(boss5_core_script), typeof(train1_script), typeof(train2_script), typeof(booth_script),
+        typeof(kosmo_script),
     };
 
     static readonly string[] Shooters = { "tank1", "gunsite", "boss1", "boss3", "kosmo" };
@@ -123,7 +121,7 @@ public static class Levels
     static void Enemy(int i, Prefabs p)
     {
         GameObject go = new GameObject("enemy");
-        enemy_script enemy = Enemies[i](go);
+        var enemy = (enemy_script)go.AddComponent(Enemies[i]);
         string kind = enemy.GetType().Name.Replace("_script", "");
         go.name = kind;
         go.tag = kind;

@@ -16,8 +16,8 @@ public class menu_base_script : MonoBehaviour
             PlayerPrefs.SetString("sound_enabled", "1");
         if (PlayerPrefs.GetString("sens_value") == string.Empty)
             PlayerPrefs.SetString("sens_value", "0.6");
-        if (PlayerPrefs.GetString("last_completed") == string.Empty)
-            PlayerPrefs.SetString("last_completed", "0");
+        if (PlayerPrefs.GetString("level_clear") == string.Empty)
+            PlayerPrefs.SetString("level_clear", "0");
         if (PlayerPrefs.GetString("bomb_count") == string.Empty)
             PlayerPrefs.SetString("bomb_count", "0");
     }

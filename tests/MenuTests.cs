@@ -63,7 +63,7 @@ public class MenuTests
         Assert.Equal("1", Game.Pref("music_enabled"));
         Assert.Equal("1", Game.Pref("sound_enabled"));
         Assert.Equal("0.6", Game.Pref("sens_value"));
-        Assert.Equal("0", Game.Pref("last_completed"));
+        Assert.Equal("0", Game.Pref("level_clear"));
         Assert.Equal("0", Game.Pref("bomb_count"));
         game.Run("key f12");
         Assert.Empty(Host.Prefs);

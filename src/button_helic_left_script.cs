@@ -70,7 +70,7 @@ public class button_helic_left_script : MonoBehaviour
             && !(Input.mousePosition.x >= x + width))
         {
             scale = 1.1f;
-            if (Input.GetMouseButtonDown(0) && my_helicopter_selecter_script.current_mission > 0)
+            if (Input.GetMouseButtonDown(0) && Input.touchCount == 0 && my_helicopter_selecter_script.current_mission > 0)
                 my_helicopter_selecter_script.current_mission = my_helicopter_selecter_script.current_mission - 1;
         }
         else

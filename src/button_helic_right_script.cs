@@ -69,7 +69,7 @@ public class button_helic_right_script : MonoBehaviour
             && !(Input.mousePosition.x <= (double)x)
             && !(Input.mousePosition.x >= x + width))
         {
-            if (Input.GetMouseButtonDown(0) && my_helicopter_selecter_script.current_mission < my_helicopter_selecter_script.all_mission_image.Length - 1)
+            if (Input.GetMouseButtonDown(0) && Input.touchCount == 0 && my_helicopter_selecter_script.current_mission < my_helicopter_selecter_script.all_mission_image.Length - 1)
                 my_helicopter_selecter_script.current_mission = my_helicopter_selecter_script.current_mission + 1;
             scale = 1.1f;
         }

@@ -91,6 +91,10 @@ public class FlightTests
         game.Run("frames 20");
         Assert.True(tank1 == null || tank1.hp < 10);
         Assert.Empty(Host.Errors);
+        game.Tap(640, 360);
+        Assert.Equal(2, Gg().bomb_level);
+        game.Tap(640, 360);
+        Assert.Equal(1, Gg().bomb_level);
     }
 
     [Fact]

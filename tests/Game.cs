@@ -73,6 +73,21 @@ public class Game
         Run("touch " + Center(texture) + " " + phase);
     }
 
+    // A tap on a touch screen: the touch begins and, as Unity makes a mouse of touches by default, the left button goes down there, in one frame.
+    public void Tap(float x, float y)
+    {
+        Host.MoveMouse(x, y);
+        Host.PressMouse(0);
+        Host.AddTouch(x, y, TouchPhase.Began, 0);
+        Host.Frame();
+    }
+
+    public void Tap(string texture)
+    {
+        Rect r = Rect(texture);
+        Tap(r.x + r.width / 2, r.y + r.height / 2);
+    }
+
     public static T Script<T>(string name) where T : Component
     {
         return GameObject.Find(name).GetComponent<T>();

@@ -169,6 +169,11 @@ public class MenuTests
         Assert.Equal(2, selecter.current_mission);
         game.Run("touch 600 60 began", "touch 660 60 moved", "key a");
         Assert.Equal(0, selecter.current_mission);
+        game.Tap("button_scroll_right");
+        Assert.Equal(1, selecter.current_mission);
+        game.Run("frames 1");
+        game.Tap("button_scroll_left");
+        Assert.Equal(0, selecter.current_mission);
         game.Click("button_menu_helic");
         Assert.Equal("menu_helicopter", Host.Level);
         Assert.Equal("1", Game.Pref("current_level"));
@@ -214,6 +219,10 @@ public class MenuTests
         Assert.Equal(1, selecter.current_mission);
         Rect active = Game.Rect("point_active");
         Assert.InRange(active.x + active.width / 2, 630, 650);
+        game.Tap("button_helic_left");
+        Assert.Equal(0, selecter.current_mission);
+        game.Tap("button_helic_right");
+        Assert.Equal(1, selecter.current_mission);
         game.Click("button_play_mission");
         Assert.Equal("scene4", Host.Level);
         Assert.Equal("1", Game.Pref("current_helic"));

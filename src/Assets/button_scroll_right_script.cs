@@ -91,7 +91,7 @@ public class button_scroll_right_script : MonoBehaviour {
 		if(!(Screen.height - Input.mousePosition.y <= y) && !(Screen.height - Input.mousePosition.y >= y + height)
 		&& !(Input.mousePosition.x <= x) && !(Input.mousePosition.x >= x + width)){
 			scale = 1.1f;
-			if(Input.GetMouseButtonDown(0) && my_mission_selecter_script.current_mission < my_mission_selecter_script.all_mission_image.Length-1) my_mission_selecter_script.current_mission += 1;
+			if(Input.GetMouseButtonDown(0) && Input.touchCount == 0 && my_mission_selecter_script.current_mission < my_mission_selecter_script.all_mission_image.Length-1) my_mission_selecter_script.current_mission += 1;
 		}else scale = 1;
 		
 		

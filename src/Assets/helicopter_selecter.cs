@@ -12,8 +12,8 @@ public class helicopter_selecter : MonoBehaviour {
 	public string[] all_mission_text = new string[3];
 	
 	public Texture2D blocked;
-	private float blocked_width = Screen.width/6;
-	private float blocked_height = Screen.height/6;
+	private float blocked_width;
+	private float blocked_height;
 	
 	public Texture2D back;
 	
@@ -24,8 +24,8 @@ public class helicopter_selecter : MonoBehaviour {
 	
 	public int current_mission;
 	
-	private float mission_image_width = Screen.width;
-	private float mission_image_height = Screen.width;
+	private float mission_image_width;
+	private float mission_image_height;
 	
 	private float start_x;
 	private float drawed_x;
@@ -38,16 +38,13 @@ public class helicopter_selecter : MonoBehaviour {
 	
 	private float selecter_y = 50;
 	
-	public helicopter_selecter () {
-		start_x = Screen.width/2 - mission_image_width/2;
-	}
-	
-	
 	// Use this for initialization
 	void Start () {
 		
 		mission_image_width = Screen.width/2.3f;
 		mission_image_height = Screen.height/2.5f;
+		blocked_width = Screen.width/6;
+		blocked_height = Screen.height/6;
 		
 		
 		now_clear = PlayerPrefs.GetString("current_helic");

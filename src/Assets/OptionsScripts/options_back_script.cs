@@ -10,14 +10,11 @@ public class options_back_script : MonoBehaviour
 	private float x;
 	private float y;
 	public int end;
-	public options_back_script()
+	public void Start()
 	{
 		this.width = (float)Screen.width;
 		this.height = (float)Screen.height;
 		this.y = (float)Screen.height - this.height * 0.4f;
-	}
-	public void Start()
-	{
 	}
 	public void Update()
 	{

@@ -117,7 +117,7 @@ public class fire_button_script : MonoBehaviour
                 }
             }
         }
-        if (Input.GetMouseButtonDown(0))
+        if (Input.GetMouseButtonDown(0) && Input.touchCount == 0)
         {
             double_touch = 16;
         }

@@ -20,14 +20,13 @@ public class pause_back_script : MonoBehaviour
 
     public pause_back_script()
     {
-        width = Screen.width;
-        height = Screen.height;
-        x = Screen.width;
         active2 = 1;
     }
 
     public virtual void Start()
     {
+        width = Screen.width;
+        height = Screen.height;
         x = Screen.width / 2;
     }
 

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 12-16: flying, firing, bombs, damage and bonuses in a mission level.
+// Flying, firing, bombs, damage and bonuses in a mission level.
 public class FlightTests
 {
     static gg_script Gg()

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-11: splash, main menu, mission choice and hangar.
+// The splash, main menu, mission choice and hangar.
 public class MenuTests
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 17-19: the zeppelin's shop, the pause menu and the in-game options.
+// The zeppelin's shop, the pause menu and the in-game options.
 public class ShopAndPauseTests
 {
     static gg_script Gg()

@@ -11,20 +11,20 @@ public class bonus_creator_script : MonoBehaviour
 
     public virtual void Start()
     {
-        random = ((int) global::UnityEngine.Mathf.Ceil(global::UnityEngine.Random.value * 10));
+        random = ((int) Mathf.Ceil(UnityEngine.Random.value * 10));
         if (random > 4)
         {
-            global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.bonus1),this.transform.position,((global::UnityEngine.Component) this).transform.rotation);
+            UnityEngine.Object.Instantiate(this.bonus1,this.transform.position,this.transform.rotation);
         }
         if (random == 1 || random == 2)
         {
-            global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.bonus2),this.transform.position,((global::UnityEngine.Component) this).transform.rotation);
+            UnityEngine.Object.Instantiate(this.bonus2,this.transform.position,this.transform.rotation);
         }
         if (random == 4 || random == 3)
         {
-            global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.bonus3),this.transform.position,((global::UnityEngine.Component) this).transform.rotation);
+            UnityEngine.Object.Instantiate(this.bonus3,this.transform.position,this.transform.rotation);
         }
-        global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+        UnityEngine.Object.Destroy(this.gameObject);
     }
 
     public virtual void Update()
@@ -47,8 +47,8 @@ public class bonus_creator_script : MonoBehaviour
         
     }
 
-    public global::UnityEngine.GameObject bonus1;
-    public global::UnityEngine.GameObject bonus2;
-    public global::UnityEngine.GameObject bonus3;
+    public GameObject bonus1;
+    public GameObject bonus2;
+    public GameObject bonus3;
     private int random;
 }

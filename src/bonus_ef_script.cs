@@ -11,21 +11,21 @@ public class bonus_ef_script : MonoBehaviour
 
     public virtual void Start()
     {
-        this.transform.localScale = this.transform.localScale / ((float) 2);
+        this.transform.localScale = this.transform.localScale / 2;
     }
 
     public virtual void Update()
     {
-        this.transform.localScale = this.transform.localScale + new global::UnityEngine.Vector3(((float) 5),((float) 5),((float) 5));
+        this.transform.localScale = this.transform.localScale + new Vector3(5,5,5);
         if (!(this.alpha <= 0))
         {
             this.alpha -= 0.04f;
         }
         else
         {
-            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+            UnityEngine.Object.Destroy(this.gameObject);
         }
-        ((global::UnityEngine.Material) ((global::UnityEngine.Component) this).renderer.material).SetColor("_TintColor",new global::UnityEngine.Color(((float) 1),0.8f,((float) 0),this.alpha));
+        this.renderer.material.SetColor("_TintColor",new Color(1,0.8f,0,this.alpha));
     }
 
     public virtual void pause()

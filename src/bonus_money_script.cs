@@ -11,10 +11,10 @@ public class bonus_money_script : MonoBehaviour
 
     public virtual void Start()
     {
-        this.my_gg = global::UnityEngine.GameObject.Find("gg");
-        this.my_gg_script = this.my_gg.GetComponent("gg_script") as global::gg_script;
-        this.my_camera = global::UnityEngine.GameObject.Find("camera");
-        this.transform.localScale = this.transform.localScale + this.transform.localScale / ((float) 5);
+        this.my_gg = GameObject.Find("gg");
+        this.my_gg_script = this.my_gg.GetComponent("gg_script") as gg_script;
+        this.my_camera = GameObject.Find("camera");
+        this.transform.localScale = this.transform.localScale + this.transform.localScale / 5;
     }
 
     public virtual void Update()
@@ -23,17 +23,17 @@ public class bonus_money_script : MonoBehaviour
         float pos_x;
         float pos_y;
         float pos_z;
-        global::UnityEngine.Vector3 position;
+        Vector3 position;
         if (this.one_gg_load == 0)
         {
             this.one_gg_load = 1;
         }
-        angle = global::UnityEngine.Mathf.Atan2(this.transform.position.z - my_gg.transform.position.z,this.transform.position.x - my_gg.transform.position.x);
-        pos_x = this.transform.position.x + global::UnityEngine.Mathf.Cos(angle) * -this.speed;
+        angle = Mathf.Atan2(this.transform.position.z - my_gg.transform.position.z,this.transform.position.x - my_gg.transform.position.x);
+        pos_x = this.transform.position.x + Mathf.Cos(angle) * -this.speed;
         position = this.transform.position;
         position.x = pos_x;
         this.transform.position = position;
-        pos_z = this.transform.position.z + global::UnityEngine.Mathf.Sin(angle) * -this.speed;
+        pos_z = this.transform.position.z + Mathf.Sin(angle) * -this.speed;
         position = this.transform.position;
         position.z = pos_z;
         this.transform.position = position;
@@ -46,19 +46,19 @@ public class bonus_money_script : MonoBehaviour
             {
                 this.offset = 0;
             }
-            ((global::UnityEngine.Material) this.plane.renderer.material).mainTextureOffset = new global::UnityEngine.Vector2(this.offset,((float) 0));
+            this.plane.renderer.material.mainTextureOffset = new Vector2(this.offset,0);
         }
         if (!(this.transform.position.x >= 734))
         {
-            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+            UnityEngine.Object.Destroy(this.gameObject);
         }
         if (!(this.transform.position.x <= 1078))
         {
-            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+            UnityEngine.Object.Destroy(this.gameObject);
         }
         if (!(this.transform.position.z >= this.my_camera.transform.position.z - 50))
         {
-            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+            UnityEngine.Object.Destroy(this.gameObject);
         }
         if (!(this.transform.position.y <= this.my_gg.transform.position.y))
         {
@@ -100,16 +100,16 @@ public class bonus_money_script : MonoBehaviour
         this.enabled = true;
     }
 
-    public virtual void OnCollisionEnter(global::UnityEngine.Collision coll)
+    public virtual void OnCollisionEnter(Collision coll)
     {
         if (coll.gameObject.name == "gg")
         {
             this.my_gg_script.money = this.my_gg_script.money + 100;
-            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
-            global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.my_text),this.transform.position,((global::UnityEngine.Component) this).transform.rotation);
+            UnityEngine.Object.Destroy(this.gameObject);
+            UnityEngine.Object.Instantiate(this.my_text,this.transform.position,this.transform.rotation);
             if (this.my_gg_script.sound_enabled == 1)
             {
-                global::UnityEngine.AudioSource.PlayClipAtPoint(this.sound_bonus,this.transform.position);
+                AudioSource.PlayClipAtPoint(this.sound_bonus,this.transform.position);
             }
         }
     }
@@ -119,14 +119,14 @@ public class bonus_money_script : MonoBehaviour
         
     }
 
-    public global::UnityEngine.GameObject plane;
+    public GameObject plane;
     private float offset;
     private int rel;
-    public global::UnityEngine.AudioClip sound_bonus;
-    public global::UnityEngine.GameObject my_text;
+    public AudioClip sound_bonus;
+    public GameObject my_text;
     private int one_gg_load;
-    private global::UnityEngine.GameObject my_gg;
-    private global::gg_script my_gg_script;
-    private global::UnityEngine.GameObject my_camera;
+    private GameObject my_gg;
+    private gg_script my_gg_script;
+    private GameObject my_camera;
     private float speed;
 }

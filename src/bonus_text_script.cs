@@ -11,12 +11,12 @@ public class bonus_text_script : MonoBehaviour
 
     public virtual void Start()
     {
-        global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.bonus_ef),this.transform.position,global::UnityEngine.Quaternion.Euler(((float) (-90)),((float) 0),((float) 0)));
+        UnityEngine.Object.Instantiate(this.bonus_ef,this.transform.position,Quaternion.Euler(-90,0,0));
     }
 
     public virtual void Update()
     {
-        this.transform.position = (Vector3) new global::UnityEngine.Vector3((((global::UnityEngine.Transform) this.transform).position.x + 1),((global::UnityEngine.Transform) this.transform).position.y,((global::UnityEngine.Transform) this.transform).position.z);
+        this.transform.position = new Vector3((this.transform.position.x + 1),this.transform.position.y,this.transform.position.z);
         this.step++;
         if (this.step > 20)
         {
@@ -26,9 +26,9 @@ public class bonus_text_script : MonoBehaviour
             }
             else
             {
-                global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+                UnityEngine.Object.Destroy(this.gameObject);
             }
-            ((global::UnityEngine.Material) this.plane.renderer.material).SetColor("_Color",new global::UnityEngine.Color(((float) 1),((float) 1),((float) 1),this.alpha));
+            this.plane.renderer.material.SetColor("_Color",new Color(1,1,1,this.alpha));
         }
     }
 
@@ -47,8 +47,8 @@ public class bonus_text_script : MonoBehaviour
         
     }
 
-    public global::UnityEngine.GameObject plane;
+    public GameObject plane;
     private float alpha;
-    public global::UnityEngine.GameObject bonus_ef;
+    public GameObject bonus_ef;
     private int step;
 }

@@ -11,19 +11,19 @@ public class exp_big_script : MonoBehaviour
 
     public virtual void Start()
     {
-        this.my_gg = global::UnityEngine.GameObject.Find("gg");
-        this.my_gg_script = this.my_gg.GetComponent("gg_script") as global::gg_script;
+        this.my_gg = GameObject.Find("gg");
+        this.my_gg_script = this.my_gg.GetComponent("gg_script") as gg_script;
         if (this.my_gg_script.sound_enabled == 1)
         {
-            ((global::UnityEngine.AudioSource) ((global::UnityEngine.Component) this).audio).Play();
+            this.audio.Play();
         }
     }
 
     public virtual void Update()
     {
-        if (!(((global::UnityEngine.Light) ((global::UnityEngine.Component) this).light).intensity <= 0))
+        if (!(this.light.intensity <= 0))
         {
-            ((global::UnityEngine.Light) ((global::UnityEngine.Component) this).light).intensity = ((global::UnityEngine.Light) ((global::UnityEngine.Component) this).light).intensity - 0.3f;
+            this.light.intensity = this.light.intensity - 0.3f;
         }
     }
 
@@ -32,6 +32,6 @@ public class exp_big_script : MonoBehaviour
         
     }
 
-    private global::UnityEngine.GameObject my_gg;
-    private global::gg_script my_gg_script;
+    private GameObject my_gg;
+    private gg_script my_gg_script;
 }

@@ -11,7 +11,7 @@ public class exp_destr : MonoBehaviour
 
     public virtual void Start()
     {
-        global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject),((float) 3));
+        UnityEngine.Object.Destroy(this.gameObject,3);
     }
 
     public virtual void Update()

@@ -12,16 +12,16 @@ public class exp_part_script : MonoBehaviour
 
     public virtual void Start()
     {
-        this.my_angle = ((int) global::UnityEngine.Mathf.Ceil(global::UnityEngine.Random.value * 360));
+        this.my_angle = ((int) Mathf.Ceil(UnityEngine.Random.value * 360));
         this.speed -= 1;
-        this.speed += global::UnityEngine.Random.value * 2;
-        global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject),((float) 3));
-        global::UnityEngine.GameObject smoke_object = ((global::UnityEngine.GameObject) global::UnityEngine.Object.Instantiate(((global::UnityEngine.Object) this.smoke),this.transform.position,((global::UnityEngine.Component) this).transform.rotation));
+        this.speed += UnityEngine.Random.value * 2;
+        UnityEngine.Object.Destroy(this.gameObject,3);
+        GameObject smoke_object = ((GameObject) UnityEngine.Object.Instantiate(this.smoke,this.transform.position,this.transform.rotation));
         smoke_object.transform.parent = this.transform;
-        global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) smoke_object),1.5f);
-        this.my_gg = global::UnityEngine.GameObject.Find("gg");
-        this.my_gg_script = this.my_gg.GetComponent("gg_script") as global::gg_script;
-        ((gg_script) this.my_gg_script).shake = 12;
+        UnityEngine.Object.Destroy(smoke_object,1.5f);
+        this.my_gg = GameObject.Find("gg");
+        this.my_gg_script = this.my_gg.GetComponent("gg_script") as gg_script;
+        this.my_gg_script.shake = 12;
     }
 
     public virtual void Update()
@@ -29,7 +29,7 @@ public class exp_part_script : MonoBehaviour
         float pos_x;
         float pos_y;
         float pos_z;
-        global::UnityEngine.Vector3 position;
+        Vector3 position;
         this.grave += 0.5f;
         pos_y = this.transform.position.y - this.grave;
         position = this.transform.position;
@@ -47,11 +47,11 @@ public class exp_part_script : MonoBehaviour
         {
             this.speed = 0;
         }
-        pos_x = this.transform.position.x + this.speed * global::UnityEngine.Mathf.Cos(((float) this.my_angle));
+        pos_x = this.transform.position.x + this.speed * Mathf.Cos(this.my_angle);
         position = this.transform.position;
         position.x = pos_x;
         this.transform.position = position;
-        pos_z = this.transform.position.z + this.speed * global::UnityEngine.Mathf.Sin(((float) this.my_angle));
+        pos_z = this.transform.position.z + this.speed * Mathf.Sin(this.my_angle);
         position = this.transform.position;
         position.z = pos_z;
         this.transform.position = position;
@@ -65,12 +65,12 @@ public class exp_part_script : MonoBehaviour
         }
         if (this.fall == 1)
         {
-            ((global::UnityEngine.Component) this).transform.rotation = global::UnityEngine.Quaternion.Euler(((float) 0),((float) 0),((float) 0));
-            ((global::UnityEngine.Component) this).transform.Rotate(((float) 90),((float) 0),((float) my_angle));
+            this.transform.rotation = Quaternion.Euler(0,0,0);
+            this.transform.Rotate(90,0,my_angle);
         }
         else
         {
-            ((global::UnityEngine.Component) this).transform.Rotate(this.speed * 4 + 3,this.speed * 4 + 3,this.speed * 4 + 5);
+            this.transform.Rotate(this.speed * 4 + 3,this.speed * 4 + 3,this.speed * 4 + 5);
         }
     }
 
@@ -91,10 +91,10 @@ public class exp_part_script : MonoBehaviour
 
     private float speed;
     private int my_angle;
-    public global::UnityEngine.GameObject smoke;
+    public GameObject smoke;
     private float grave;
     private float up;
     private int fall;
-    private global::UnityEngine.GameObject my_gg;
-    private global::gg_script my_gg_script;
+    private GameObject my_gg;
+    private gg_script my_gg_script;
 }

@@ -14,40 +14,40 @@ public class ixvotra_logo_script : MonoBehaviour
 
     public virtual void Start()
     {
-        for (int a = 0; a < global::UnityScript.Lang.Extensions.get_length(global::UnityEngine.Application.dataPath); a++)
+        for (int a = 0; a < Extensions.get_length(Application.dataPath); a++)
         {
-            path = global::UnityEngine.Application.dataPath.Substring(0,global::UnityScript.Lang.Extensions.get_length(global::UnityEngine.Application.dataPath) - a - 1);
-            if (global::UnityEngine.Application.dataPath.Substring(global::UnityScript.Lang.Extensions.get_length(global::UnityEngine.Application.dataPath) - a - 1,1) == "/")
+            path = Application.dataPath.Substring(0,Extensions.get_length(Application.dataPath) - a - 1);
+            if (Application.dataPath.Substring(Extensions.get_length(Application.dataPath) - a - 1,1) == "/")
             {
                 break; 
             }
         }
-        if (global::System.IO.File.Exists(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(path,"/fsdata"),"/"),"logo_a.png")) && global::System.IO.File.Exists(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(path,"/fsdata"),"/"),"logo_na.png")))
+        if (System.IO.File.Exists(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(path,"/fsdata"),"/"),"logo_a.png")) && System.IO.File.Exists(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(path,"/fsdata"),"/"),"logo_na.png")))
         {
-            logo_idle = ((global::UnityEngine.WWW) new global::UnityEngine.WWW(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"logo_na.png"))).texture;
-            logo_show = ((global::UnityEngine.WWW) new global::UnityEngine.WWW(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"logo_a.png"))).texture;
+            logo_idle = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"logo_na.png")).texture;
+            logo_show = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"logo_a.png")).texture;
         }
         else
         {
-            global::UnityEngine.Object.Destroy(((global::UnityEngine.Object) ((global::UnityEngine.Component) this).gameObject));
+            UnityEngine.Object.Destroy(this.gameObject);
         }
     }
 
     public virtual void Update()
     {
-        if (!(global::UnityEngine.Input.mousePosition.x <= global::UnityEngine.Screen.width - this.width))
+        if (!(Input.mousePosition.x <= Screen.width - this.width))
         {
-            if (!(global::UnityEngine.Input.mousePosition.x >= global::UnityEngine.Screen.width))
+            if (!(Input.mousePosition.x >= Screen.width))
             {
-                if (!(global::UnityEngine.Screen.height - global::UnityEngine.Input.mousePosition.y >= this.height))
+                if (!(Screen.height - Input.mousePosition.y >= this.height))
                 {
-                    if (!(global::UnityEngine.Screen.height - global::UnityEngine.Input.mousePosition.y <= 0))
+                    if (!(Screen.height - Input.mousePosition.y <= 0))
                     {
                         show = 1;
-                        if (global::UnityEngine.Input.GetMouseButtonDown(0) && global::System.IO.File.Exists(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(path,"/website.url")))
+                        if (Input.GetMouseButtonDown(0) && System.IO.File.Exists(RuntimeServices.op_Addition(path,"/website.url")))
                         {
-                            global::System.Diagnostics.Process process = new global::System.Diagnostics.Process();
-                            process.StartInfo.FileName = global::Boo.Lang.Runtime.RuntimeServices.op_Addition(path,"/website.url");
+                            System.Diagnostics.Process process = new System.Diagnostics.Process();
+                            process.StartInfo.FileName = RuntimeServices.op_Addition(path,"/website.url");
                             process.Start();
                         }
                         return;
@@ -60,14 +60,14 @@ public class ixvotra_logo_script : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        global::UnityEngine.GUI.depth = -10;
+        GUI.depth = -10;
         if (this.show == 0)
         {
-            global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(global::UnityEngine.Screen.width - this.width,((float) 0),this.width,this.height),((global::UnityEngine.Texture) this.logo_idle));
+            GUI.DrawTexture(new Rect(Screen.width - this.width,0,this.width,this.height),this.logo_idle);
         }
         else
         {
-            global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(global::UnityEngine.Screen.width - this.width,((float) 0),this.width,this.height),((global::UnityEngine.Texture) this.logo_show));
+            GUI.DrawTexture(new Rect(Screen.width - this.width,0,this.width,this.height),this.logo_show);
         }
     }
 
@@ -76,8 +76,8 @@ public class ixvotra_logo_script : MonoBehaviour
         
     }
 
-    private global::UnityEngine.Texture2D logo_idle;
-    private global::UnityEngine.Texture2D logo_show;
+    private Texture2D logo_idle;
+    private Texture2D logo_show;
     private float width;
     private float height;
     private int show;

@@ -1,5 +1,7 @@
 using System;
+using Boo.Lang.Runtime;
 using UnityEngine;
+using UnityScript.Lang;
 
 [Serializable]
 public class ixvotra_splash_script : MonoBehaviour
@@ -11,23 +13,23 @@ public class ixvotra_splash_script : MonoBehaviour
 
     public virtual void Start()
     {
-        for (int a = 0; a < global::UnityScript.Lang.Extensions.get_length(global::UnityEngine.Application.dataPath); a++)
+        for (int a = 0; a < Extensions.get_length(Application.dataPath); a++)
         {
-            path = global::UnityEngine.Application.dataPath.Substring(0,global::UnityScript.Lang.Extensions.get_length(global::UnityEngine.Application.dataPath) - a - 1);
-            if (global::UnityEngine.Application.dataPath.Substring(global::UnityScript.Lang.Extensions.get_length(global::UnityEngine.Application.dataPath) - a - 1,1) == "/")
+            path = Application.dataPath.Substring(0,Extensions.get_length(Application.dataPath) - a - 1);
+            if (Application.dataPath.Substring(Extensions.get_length(Application.dataPath) - a - 1,1) == "/")
             {
                 break; 
             }
         }
-        global::UnityEngine.MonoBehaviour.print(((object) path));
-        splash1 = ((global::UnityEngine.WWW) new global::UnityEngine.WWW(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"splash1.jpg"))).texture;
-        splash2 = ((global::UnityEngine.WWW) new global::UnityEngine.WWW(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"splash2.jpg"))).texture;
-        global::UnityEngine.Application.targetFrameRate = 40;
-        if (global::System.IO.File.Exists(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(path,"/fsdata"),"/"),"splash1.jpg")))
+        print(path);
+        splash1 = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"splash1.jpg")).texture;
+        splash2 = new WWW(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("file://",path),"/fsdata"),"/"),"splash2.jpg")).texture;
+        Application.targetFrameRate = 40;
+        if (System.IO.File.Exists(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(path,"/fsdata"),"/"),"splash1.jpg")))
         {
             splash1_exists = 1;
         }
-        if (global::System.IO.File.Exists(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(path,"/fsdata"),"/"),"splash2.jpg")))
+        if (System.IO.File.Exists(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(path,"/fsdata"),"/"),"splash2.jpg")))
         {
             splash2_exists = 1;
         }
@@ -74,7 +76,7 @@ public class ixvotra_splash_script : MonoBehaviour
         }
         if (this.step == 200)
         {
-            global::UnityEngine.Application.LoadLevel("menu_base");
+            Application.LoadLevel("menu_base");
         }
     }
 
@@ -82,15 +84,15 @@ public class ixvotra_splash_script : MonoBehaviour
     {
         if (this.step < 100 && this.splash2_exists == 1)
         {
-            global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(((float) 0),((float) 0),((float) global::UnityEngine.Screen.width),((float) global::UnityEngine.Screen.height)),((global::UnityEngine.Texture) this.splash2));
+            GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),this.splash2);
         }
         if (this.step > 100 && this.splash1_exists == 1)
         {
-            global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(((float) 0),((float) 0),((float) global::UnityEngine.Screen.width),((float) global::UnityEngine.Screen.height)),((global::UnityEngine.Texture) this.splash1));
+            GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),this.splash1);
         }
-        global::UnityEngine.GUI.color = new global::UnityEngine.Color(((float) 1),((float) 1),((float) 1),this.alpha);
-        global::UnityEngine.GUI.DrawTexture(new global::UnityEngine.Rect(((float) 0),((float) 0),((float) global::UnityEngine.Screen.width),((float) global::UnityEngine.Screen.height)),((global::UnityEngine.Texture) this.black));
-        global::UnityEngine.GUI.color = new global::UnityEngine.Color(((float) 1),((float) 1),((float) 1),((float) 1));
+        GUI.color = new Color(1,1,1,this.alpha);
+        GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),this.black);
+        GUI.color = new Color(1,1,1,1);
     }
 
     public virtual void Main()
@@ -98,9 +100,9 @@ public class ixvotra_splash_script : MonoBehaviour
         
     }
 
-    private global::UnityEngine.Texture2D splash1;
-    private global::UnityEngine.Texture2D splash2;
-    public global::UnityEngine.Texture2D black;
+    private Texture2D splash1;
+    private Texture2D splash2;
+    public Texture2D black;
     private int step;
     private int splash1_exists;
     private int splash2_exists;

@@ -34,7 +34,7 @@ public class button_helic_right_script : MonoBehaviour
         width = (float)Screen.width / 7;
         height = (float)Screen.height / 6;
         x = (float)Screen.width / 2 + width * 1.27f;
-        y = (float)Screen.height * 0.2f;
+        y = Screen.height * 0.2f;
         mask_width = width;
         mask_height = height;
         mask_x = x;
@@ -57,16 +57,16 @@ public class button_helic_right_script : MonoBehaviour
         int touch_index = 0;
         while (touch_index < Input.touchCount)
         {
-            touch_x = (float)Input.GetTouch(touch_index).position.x;
-            touch_y = (float)(Screen.height - Input.GetTouch(touch_index).position.y);
+            touch_x = Input.GetTouch(touch_index).position.x;
+            touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
             if (((!(touch_x <= mask_x)) && (!(touch_x >= mask_x + mask_width))) && ((!(touch_y <= mask_y)) && (!(touch_y >= mask_y + mask_height))))
                 if (Input.GetTouch(touch_index).phase == TouchPhase.Began && my_helicopter_selecter_script.current_mission < my_helicopter_selecter_script.all_mission_image.Length - 1)
                     my_helicopter_selecter_script.current_mission = my_helicopter_selecter_script.current_mission + 1;
             touch_index++;
         }
-        if (!(Screen.height - Input.mousePosition.y <= (double)y)
+        if (!(Screen.height - Input.mousePosition.y <= y)
             && !(Screen.height - Input.mousePosition.y >= y + height)
-            && !(Input.mousePosition.x <= (double)x)
+            && !(Input.mousePosition.x <= x)
             && !(Input.mousePosition.x >= x + width))
         {
             if (Input.GetMouseButtonDown(0) && Input.touchCount == 0 && my_helicopter_selecter_script.current_mission < my_helicopter_selecter_script.all_mission_image.Length - 1)
@@ -86,7 +86,7 @@ public class button_helic_right_script : MonoBehaviour
             GUI.depth = 0;
             GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(x + width / 2, y + height / 2));
             GUIUtility.RotateAroundPivot(3, new Vector2(x + width / 2, y + height / 2));
-            GUI.DrawTexture(new Rect((float)x, (float)y, (float)width, (float)height), (Texture)button_image);
+            GUI.DrawTexture(new Rect(x, y, width, height), button_image);
         }
     }
 }

@@ -31,7 +31,7 @@ public class button_helicopter_back : MonoBehaviour
         width = (float)Screen.width / 6;
         height = (float)Screen.height / 9;
         x = 30;
-        y = (float)Screen.height - height * 1.2f;
+        y = Screen.height - height * 1.2f;
         mask_width = width + 100;
         mask_height = height + 100;
         mask_x = x;
@@ -52,15 +52,15 @@ public class button_helicopter_back : MonoBehaviour
         int touch_index = 0;
         while (touch_index < Input.touchCount)
         {
-            touch_x = (float)Input.GetTouch(touch_index).position.x;
-            touch_y = (float)(Screen.height - Input.GetTouch(touch_index).position.y);
+            touch_x = Input.GetTouch(touch_index).position.x;
+            touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
             if (((!(touch_x <= mask_x)) && (!(touch_x >= mask_x + mask_width))) && ((!(touch_y <= mask_y)) && (!(touch_y >= mask_y + mask_height))) && (Input.GetTouch(touch_index).phase == TouchPhase.Ended))
                 Application.LoadLevel("menu_mission");
             touch_index++;
         }
-        if (!(Screen.height - Input.mousePosition.y <= (double)y)
+        if (!(Screen.height - Input.mousePosition.y <= y)
             && !(Screen.height - Input.mousePosition.y >= y + height)
-            && !(Input.mousePosition.x <= (double)x)
+            && !(Input.mousePosition.x <= x)
             && !(Input.mousePosition.x >= x + width))
         {
             scale = 1.1f;
@@ -75,6 +75,6 @@ public class button_helicopter_back : MonoBehaviour
     public virtual void OnGUI()
     {
         GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(x + width / 2, y + height / 2));
-        GUI.DrawTexture(new Rect((float)x, (float)y, (float)width, (float)height), (Texture)button_image);
+        GUI.DrawTexture(new Rect(x, y, width, height), button_image);
     }
 }

@@ -31,9 +31,9 @@ public class button_play_script : MonoBehaviour
     private float scale = 1;
     public virtual void Start()
     {
-        width = (float)Screen.width / 3.5f;
-        height = (float)Screen.height * 0.35f;
-        x = (float)Screen.width - width * 1.2f;
+        width = Screen.width / 3.5f;
+        height = Screen.height * 0.35f;
+        x = Screen.width - width * 1.2f;
         y = height * 0.6f;
         mask_width = width;
         mask_height = height;
@@ -55,14 +55,14 @@ public class button_play_script : MonoBehaviour
         int touch_index = 0;
         while (touch_index < Input.touchCount)
         {
-            touch_x = (float)Input.GetTouch(touch_index).position.x;
-            touch_y = (float)(Screen.height - Input.GetTouch(touch_index).position.y);
+            touch_x = Input.GetTouch(touch_index).position.x;
+            touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
             if (((!(touch_x <= mask_x)) && (!(touch_x >= mask_x + mask_width))) && ((!(touch_y <= mask_y)) && (!(touch_y >= mask_y + mask_height))))
             {
                 scale = 1.2f;
                 if (Input.GetTouch(touch_index).phase == TouchPhase.Ended)
                 {
-                    if (UnityBuiltins.parseFloat((string)PlayerPrefs.GetString("sound_enabled")) == 1)
+                    if (UnityBuiltins.parseFloat(PlayerPrefs.GetString("sound_enabled")) == 1)
                         AudioSource.PlayClipAtPoint(Resources.Load("fx1") as AudioClip, this.transform.position);
                     Application.LoadLevel("menu_mission");
                     draw_loading = 1;
@@ -73,15 +73,15 @@ public class button_play_script : MonoBehaviour
                 scale = 1;
             touch_index++;
         }
-        if (!(Screen.height - Input.mousePosition.y <= (double)y)
+        if (!(Screen.height - Input.mousePosition.y <= y)
             && !(Screen.height - Input.mousePosition.y >= y + height)
-            && !(Input.mousePosition.x <= (double)x)
+            && !(Input.mousePosition.x <= x)
             && !(Input.mousePosition.x >= x + width))
         {
             scale = 1.1f;
             if (Input.GetMouseButtonDown(0))
             {
-                if (UnityBuiltins.parseFloat((string)PlayerPrefs.GetString("sound_enabled")) == 1)
+                if (UnityBuiltins.parseFloat(PlayerPrefs.GetString("sound_enabled")) == 1)
                     AudioSource.PlayClipAtPoint(Resources.Load("fx1") as AudioClip, this.transform.position);
                 Application.LoadLevel("menu_mission");
                 draw_loading = 1;
@@ -96,7 +96,7 @@ public class button_play_script : MonoBehaviour
     public virtual void OnGUI()
     {
         GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(x + width / 2, y + height / 2));
-        GUI.DrawTexture(new Rect((float)x, (float)y, (float)width, (float)height), (Texture)test_image);
+        GUI.DrawTexture(new Rect(x, y, width, height), test_image);
         if (draw_loading > 0)
             GUI.depth = -1;
     }

@@ -38,10 +38,10 @@ public class game_exit_script : MonoBehaviour
             if (Application.dataPath.Substring(Application.dataPath.Length - i - 1, 1) == "/")
                 break;
         }
-        width = (float)Screen.width / 4.5f;
-        height = (float)Screen.height * 0.13f;
-        x = (float)Screen.width - (width * 1.1f);
-        y = (float)Screen.height - height * 1.3f;
+        width = Screen.width / 4.5f;
+        height = Screen.height * 0.13f;
+        x = Screen.width - (width * 1.1f);
+        y = Screen.height - height * 1.3f;
         mask_width = width;
         mask_height = height;
         mask_x = x;
@@ -62,15 +62,15 @@ public class game_exit_script : MonoBehaviour
         int touch_index = 0;
         while (touch_index < Input.touchCount)
         {
-            touch_x = (float)Input.GetTouch(touch_index).position.x;
-            touch_y = (float)(Screen.height - Input.GetTouch(touch_index).position.y);
+            touch_x = Input.GetTouch(touch_index).position.x;
+            touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
             if (((!(touch_x <= mask_x)) && (!(touch_x >= mask_x + mask_width))) && ((!(touch_y <= mask_y)) && (!(touch_y >= mask_y + mask_height))) && (Input.GetTouch(touch_index).phase == TouchPhase.Ended))
                 Application.Quit();
             touch_index++;
         }
-        if (!(Screen.height - Input.mousePosition.y <= (double)y))
+        if (!(Screen.height - Input.mousePosition.y <= y))
             if (!(Screen.height - Input.mousePosition.y >= y + height))
-                if (!(Input.mousePosition.x <= (double)x))
+                if (!(Input.mousePosition.x <= x))
                     if (!(Input.mousePosition.x >= x + width))
                     {
                         scale = 1.1f;
@@ -97,7 +97,7 @@ public class game_exit_script : MonoBehaviour
     public virtual void OnGUI()
     {
         GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(x + width / 2, y + height / 2));
-        GUI.DrawTexture(new Rect((float)x, (float)y, (float)width, (float)height), (Texture)image);
+        GUI.DrawTexture(new Rect(x, y, width, height), image);
         GUI.depth = -1;
     }
 }

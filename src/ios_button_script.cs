@@ -18,7 +18,7 @@ public class ios_button_script : MonoBehaviour
     public virtual void Start()
     {
         width = (float)Screen.width / 5;
-        height = (float)Screen.height * 0.09f;
+        height = Screen.height * 0.09f;
         x = (float)Screen.width / 2;
         y = 0;
         for (int i = 0; i < Application.dataPath.Length; i++)
@@ -30,9 +30,9 @@ public class ios_button_script : MonoBehaviour
     }
     public virtual void Update()
     {
-        if (!(Screen.height - Input.mousePosition.y <= (double)y))
+        if (!(Screen.height - Input.mousePosition.y <= y))
             if (!(Screen.height - Input.mousePosition.y >= y + height))
-                if (!(Input.mousePosition.x <= (double)x))
+                if (!(Input.mousePosition.x <= x))
                     if (!(Input.mousePosition.x >= x + width))
                     {
                         scale = 1.07f;
@@ -53,6 +53,6 @@ public class ios_button_script : MonoBehaviour
     {
         GUI.depth = -10;
         GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(x + width / 2, y + height / 2));
-        GUI.DrawTexture(new Rect((float)x, (float)y, (float)width, (float)height), (Texture)button_image);
+        GUI.DrawTexture(new Rect(x, y, width, height), button_image);
     }
 }

@@ -31,6 +31,6 @@ public class menu_base_script : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), (Texture)image);
+        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), image);
     }
 }

@@ -29,10 +29,10 @@ public class rate_me_script : MonoBehaviour
     private float scale = 1;
     public virtual void Start()
     {
-        width = (float)Screen.width / 5.7f;
-        height = (float)Screen.height / 8.5f;
-        x = (float)Screen.width - width;
-        y = (float)Screen.height - height;
+        width = Screen.width / 5.7f;
+        height = Screen.height / 8.5f;
+        x = Screen.width - width;
+        y = Screen.height - height;
         mask_width = width + 30;
         mask_height = height + 30;
         mask_x = x;
@@ -53,8 +53,8 @@ public class rate_me_script : MonoBehaviour
         int touch_index = 0;
         while (touch_index < Input.touchCount)
         {
-            touch_x = (float)Input.GetTouch(touch_index).position.x;
-            touch_y = (float)(Screen.height - Input.GetTouch(touch_index).position.y);
+            touch_x = Input.GetTouch(touch_index).position.x;
+            touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
             if (((!(touch_x <= mask_x)) && (!(touch_x >= mask_x + mask_width))) && ((!(touch_y <= mask_y)) && (!(touch_y >= mask_y + mask_height))))
             {
                 scale = 1.2f;
@@ -73,6 +73,6 @@ public class rate_me_script : MonoBehaviour
     {
         GUI.depth = 0;
         GUIUtility.ScaleAroundPivot(new Vector2(this.scale, this.scale), new Vector2(x + width / 2, y + height / 2));
-        GUI.DrawTexture(new Rect((float)x, (float)y, (float)width, (float)height), (Texture)image);
+        GUI.DrawTexture(new Rect(x, y, width, height), image);
     }
 }

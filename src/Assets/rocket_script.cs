@@ -117,7 +117,7 @@ public class rocket_script : MonoBehaviour
 		pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
 		GameObject[] all_tank1_ = all_tank1;
 		int tank1_index = 0;
-		int tank1_len = ((System.Array)(all_tank1_)).Length;
+		int tank1_len = all_tank1_.Length;
 		while (tank1_index < tank1_len)
 		{
 			if (all_tank1_[tank1_index] != null)
@@ -132,7 +132,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_f16_ = all_f16;
 		int f16_index = 0;
-		int f16_len = ((System.Array)(all_f16_)).Length;
+		int f16_len = all_f16_.Length;
 		while (f16_index < f16_len)
 		{
 			if (all_f16_[f16_index] != null)
@@ -147,7 +147,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_ling_ = all_ling;
 		int ling_index = 0;
-		int ling_len = ((System.Array)(all_ling_)).Length;
+		int ling_len = all_ling_.Length;
 		while (ling_index < ling_len)
 		{
 			if (all_ling_[ling_index] != null)
@@ -162,7 +162,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_mig29_ = all_mig29;
 		int mig29_index = 0;
-		int mig29_len = ((System.Array)(all_mig29_)).Length;
+		int mig29_len = all_mig29_.Length;
 		while (mig29_index < mig29_len)
 		{
 			if (all_mig29_[mig29_index] != null)
@@ -177,7 +177,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_bronco_ = all_bronco;
 		int bronco_index = 0;
-		int bronco_len = ((System.Array)(all_bronco_)).Length;
+		int bronco_len = all_bronco_.Length;
 		while (bronco_index < bronco_len)
 		{
 			if (all_bronco_[bronco_index] != null)
@@ -192,7 +192,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_stealth_ = all_stealth;
 		int stealth_index = 0;
-		int stealth_len = ((System.Array)(all_stealth_)).Length;
+		int stealth_len = all_stealth_.Length;
 		while (stealth_index < stealth_len)
 		{
 			if (all_stealth_[stealth_index] != null)
@@ -207,7 +207,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_tank2_ = all_tank2;
 		int tank2_index = 0;
-		int tank2_len = ((System.Array)(all_tank2_)).Length;
+		int tank2_len = all_tank2_.Length;
 		while (tank2_index < tank2_len)
 		{
 			if (all_tank2_[tank2_index] != null)
@@ -222,7 +222,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_f111_ = all_f111;
 		int f111_index = 0;
-		int f111_len = ((System.Array)(all_f111_)).Length;
+		int f111_len = all_f111_.Length;
 		while (f111_index < f111_len)
 		{
 			if (all_f111_[f111_index] != null)
@@ -237,7 +237,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_gunsite_ = all_gunsite;
 		int gunsite_index = 0;
-		int gunsite_len = ((System.Array)(all_gunsite_)).Length;
+		int gunsite_len = all_gunsite_.Length;
 		while (gunsite_index < gunsite_len)
 		{
 			if (all_gunsite_[gunsite_index] != null)
@@ -252,7 +252,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_mig29_2_ = all_mig29_2;
 		int mig29_2_index = 0;
-		int mig29_2_len = ((System.Array)(all_mig29_2_)).Length;
+		int mig29_2_len = all_mig29_2_.Length;
 		while (mig29_2_index < mig29_2_len)
 		{
 			if (all_mig29_2_[mig29_2_index] != null)
@@ -267,7 +267,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_truck_ = all_truck;
 		int truck_index = 0;
-		int truck_len = ((System.Array)(all_truck_)).Length;
+		int truck_len = all_truck_.Length;
 		while (truck_index < truck_len)
 		{
 			if (all_truck_[truck_index] != null)
@@ -282,7 +282,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_tank3_ = all_tank3;
 		int tank3_index = 0;
-		int tank3_len = ((System.Array)(all_tank3_)).Length;
+		int tank3_len = all_tank3_.Length;
 		while (tank3_index < tank3_len)
 		{
 			if (all_tank3_[tank3_index] != null)
@@ -297,7 +297,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_boss1_ = all_boss1;
 		int boss1_index = 0;
-		int boss1_len = ((System.Array)(all_boss1_)).Length;
+		int boss1_len = all_boss1_.Length;
 		while (boss1_index < boss1_len)
 		{
 			if (all_boss1_[boss1_index] != null)
@@ -312,7 +312,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_boss2_ = all_boss2;
 		int boss2_index = 0;
-		int boss2_len = ((System.Array)(all_boss2_)).Length;
+		int boss2_len = all_boss2_.Length;
 		while (boss2_index < boss2_len)
 		{
 			if (all_boss2_[boss2_index] != null)
@@ -330,7 +330,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_boss3_ = all_boss3;
 		int boss3_index = 0;
-		int boss3_len = ((System.Array)(all_boss3_)).Length;
+		int boss3_len = all_boss3_.Length;
 		while (boss3_index < boss3_len)
 		{
 			if (all_boss3_[boss3_index] != null)
@@ -348,7 +348,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_train1_ = all_train1;
 		int train1_index = 0;
-		int train1_len = ((System.Array)(all_train1_)).Length;
+		int train1_len = all_train1_.Length;
 		while (train1_index < train1_len)
 		{
 			if (all_train1_[train1_index] != null)
@@ -366,7 +366,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_train2_ = all_train2;
 		int train2_index = 0;
-		int train2_len = ((System.Array)(all_train2_)).Length;
+		int train2_len = all_train2_.Length;
 		while (train2_index < train2_len)
 		{
 			if (all_train2_[train2_index] != null)
@@ -384,7 +384,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_booth_ = all_booth;
 		int booth_index = 0;
-		int booth_len = ((System.Array)(all_booth_)).Length;
+		int booth_len = all_booth_.Length;
 		while (booth_index < booth_len)
 		{
 			if (all_booth_[booth_index] != null)
@@ -402,7 +402,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_boss5_core_ = all_boss5_core;
 		int boss5_core_index = 0;
-		int boss5_core_len = ((System.Array)(all_boss5_core_)).Length;
+		int boss5_core_len = all_boss5_core_.Length;
 		while (boss5_core_index < boss5_core_len)
 		{
 			if (all_boss5_core_[boss5_core_index] != null)
@@ -420,7 +420,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_kosmo_ = all_kosmo;
 		int kosmo_index = 0;
-		int kosmo_len = ((System.Array)(all_kosmo_)).Length;
+		int kosmo_len = all_kosmo_.Length;
 		while (kosmo_index < kosmo_len)
 		{
 			if (all_kosmo_[kosmo_index] != null)
@@ -438,7 +438,7 @@ public class rocket_script : MonoBehaviour
 		}
 		GameObject[] all_boss4_ = all_boss4;
 		int boss4_index = 0;
-		int boss4_len = ((System.Array)(all_boss4_)).Length;
+		int boss4_len = all_boss4_.Length;
 		while (boss4_index < boss4_len)
 		{
 			if (all_boss4_[boss4_index] != null)

@@ -159,7 +159,7 @@ public class bullet_opt_script : MonoBehaviour
 
 	public bullet_opt_script()
 	{
-		speed = (float)10;
+		speed = 10;
 		tank1_size = 0.05f;
 		f16_size = 0.05f;
 		ling_size = 0.05f;
@@ -183,7 +183,7 @@ public class bullet_opt_script : MonoBehaviour
 		boss4_size = 0.08f;
 		verefy_need = 2;
 		number = 20f;
-		test_var = (float)23;
+		test_var = 23;
 	}
 
 	public virtual void Start()
@@ -246,18 +246,18 @@ public class bullet_opt_script : MonoBehaviour
 				boss4_size = 0.12f;
 			}
 		}
-		transform.Translate((Vector3)(Vector3.forward * speed));
+		transform.Translate(Vector3.forward * speed);
 		if (transform.position.z > my_camera.transform.position.z + 500f)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+			UnityEngine.Object.Destroy(base.gameObject);
 		}
 		if (transform.position.x < my_camera.transform.position.x - 270f)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+			UnityEngine.Object.Destroy(base.gameObject);
 		}
 		if (transform.position.x > my_camera.transform.position.x + 270f)
 		{
-			UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+			UnityEngine.Object.Destroy(base.gameObject);
 		}
 		int num = 0;
 		GameObject gameObject = null;
@@ -285,7 +285,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_tank1_script = gameObject.GetComponent("tank1_script") as tank1_script;
 					curr_tank1_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -306,7 +306,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_f16_script = gameObject.GetComponent("f16_script") as f16_script;
 					curr_f16_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -327,7 +327,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_ling_script = gameObject.GetComponent("ling_script") as ling_script;
 					curr_ling_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -348,7 +348,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_mig29_script = gameObject.GetComponent("mig29_script") as mig29_script;
 					curr_mig29_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -369,7 +369,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_bronco_script = gameObject.GetComponent("bronco_script") as bronco_script;
 					curr_bronco_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -390,7 +390,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_stealth_script = gameObject.GetComponent("stealth_script") as stealth_script;
 					curr_stealth_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -411,7 +411,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_tank2_script = gameObject.GetComponent("tank2_script") as tank2_script;
 					curr_tank2_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -432,7 +432,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_f111_script = gameObject.GetComponent("f111_script") as f111_script;
 					curr_f111_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -453,7 +453,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_gunsite_script = gameObject.GetComponent("gunsite_script") as gunsite_script;
 					curr_gunsite_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -474,7 +474,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_mig29_2_script = gameObject.GetComponent("mig29_2_script") as mig29_2_script;
 					curr_mig29_2_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -495,7 +495,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_truck_script = gameObject.GetComponent("truck_script") as truck_script;
 					curr_truck_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -516,7 +516,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_tank3_script = gameObject.GetComponent("tank3_script") as tank3_script;
 					curr_tank3_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -537,7 +537,7 @@ public class bullet_opt_script : MonoBehaviour
 					curr_boss1_script = gameObject.GetComponent("boss1_script") as boss1_script;
 					curr_boss1_script.hp -= 2;
 					my_gg_script.money += 2;
-					UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
@@ -556,7 +556,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_boss2_script = gameObject.GetComponent("boss2_script") as boss2_script;
 				curr_boss2_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item15 in all_boss3)
@@ -574,7 +574,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_boss3_script = gameObject.GetComponent("boss3_script") as boss3_script;
 				curr_boss3_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item16 in all_train1)
@@ -592,7 +592,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_train1_script = gameObject.GetComponent("train1_script") as train1_script;
 				curr_train1_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item17 in all_train2)
@@ -610,7 +610,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_train2_script = gameObject.GetComponent("train2_script") as train2_script;
 				curr_train2_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item18 in all_booth)
@@ -628,7 +628,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_booth_script = gameObject.GetComponent("booth_script") as booth_script;
 				curr_booth_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item19 in all_boss5_core)
@@ -646,7 +646,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_boss5_core_script = gameObject.GetComponent("boss5_core_script") as boss5_core_script;
 				curr_boss5_core_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item20 in all_kosmo)
@@ -664,7 +664,7 @@ public class bullet_opt_script : MonoBehaviour
 				curr_kosmo_script = gameObject.GetComponent("kosmo_script") as kosmo_script;
 				curr_kosmo_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 		foreach (object item21 in all_boss4)
@@ -679,23 +679,23 @@ public class bullet_opt_script : MonoBehaviour
 			point_y = pos_enemy.y - pos_bullet.y;
 			curr_boss4_script = gameObject.GetComponent("boss4_script") as boss4_script;
 			num = ((curr_boss4_script.mode != 1 || curr_boss4_script.mode1_z != 2) ? 1 : 3);
-			if (pos_enemy.y > 0f && pos_enemy.y < 1.5f && point_x > 0f - boss4_size && point_x < boss4_size && point_y > 0f - boss4_size * (float)num && point_y < boss4_size * (float)num)
+			if (pos_enemy.y > 0f && pos_enemy.y < 1.5f && point_x > 0f - boss4_size && point_x < boss4_size && point_y > 0f - boss4_size * num && point_y < boss4_size * num)
 			{
 				curr_boss4_script.hp -= 2;
 				my_gg_script.money += 2;
-				UnityEngine.Object.Destroy((UnityEngine.Object)base.gameObject);
+				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
 	}
 
 	public virtual void pause()
 	{
-		((Behaviour)this).enabled = false;
+		enabled = false;
 	}
 
 	public virtual void play()
 	{
-		((Behaviour)this).enabled = true;
+		enabled = true;
 	}
 
 	public virtual void Main()

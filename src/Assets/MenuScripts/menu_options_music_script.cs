@@ -42,10 +42,10 @@ public class menu_options_music_script : MonoBehaviour
 	}
 	public void Start()
 	{
-		this.width = (float)Screen.width / 7.5f;
-		this.height = (float)Screen.height / 5.5f;
+		this.width = Screen.width / 7.5f;
+		this.height = Screen.height / 5.5f;
 		this.x = 10f;
-		this.y = (float)Screen.height - this.height;
+		this.y = Screen.height - this.height;
 		this.mask_width = this.width;
 		this.mask_height = this.height;
 		this.mask_x = this.x;
@@ -60,7 +60,7 @@ public class menu_options_music_script : MonoBehaviour
 			float num2 = this.mask_height - this.height;
 			this.mask_y -= num2 / 2f;
 		}
-		this.y += (float)(Screen.height / 3);
+		this.y += Screen.height / 3;
 		if (PlayerPrefs.GetString("music_enabled") == string.Empty)
 		{
 			PlayerPrefs.SetString("music_enabled", "1");
@@ -74,7 +74,7 @@ public class menu_options_music_script : MonoBehaviour
 		{
 			if (this.active2 == 1)
 			{
-				if ((float)Screen.height - Input.mousePosition.y > this.y && (float)Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
+				if (Screen.height - Input.mousePosition.y > this.y && Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
 				{
 					this.scale = 1.1f;
 					if (Input.GetMouseButtonDown(0))
@@ -103,12 +103,12 @@ public class menu_options_music_script : MonoBehaviour
 				{
 					this.scale = 1f;
 				}
-				if (this.y > (float)Screen.height - this.height)
+				if (this.y > Screen.height - this.height)
 				{
-					this.y -= (float)num;
-					if (this.y < (float)Screen.height - this.height)
+					this.y -= num;
+					if (this.y < Screen.height - this.height)
 					{
-						this.y = (float)Screen.height - this.height;
+						this.y = Screen.height - this.height;
 					}
 				}
 			}
@@ -116,7 +116,7 @@ public class menu_options_music_script : MonoBehaviour
 		else
 		{
 			this.y += 20f;
-			if (this.y > (float)Screen.height)
+			if (this.y > Screen.height)
 			{
 				UnityEngine.Object.Destroy(base.gameObject);
 			}

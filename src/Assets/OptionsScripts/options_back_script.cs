@@ -12,9 +12,9 @@ public class options_back_script : MonoBehaviour
 	public int end;
 	public void Start()
 	{
-		this.width = (float)Screen.width;
-		this.height = (float)Screen.height;
-		this.y = (float)Screen.height - this.height * 0.4f;
+		this.width = Screen.width;
+		this.height = Screen.height;
+		this.y = Screen.height - this.height * 0.4f;
 	}
 	public void Update()
 	{
@@ -26,9 +26,9 @@ public class options_back_script : MonoBehaviour
 			{
 				pause_back_script pause_back_script = gameObject.GetComponent("pause_back_script") as pause_back_script;
 				pause_back_script.active2 = 0;
-				if (pause_back_script.x < (float)Screen.width)
+				if (pause_back_script.x < Screen.width)
 				{
-					pause_back_script.x = pause_back_script.x + (float)num;
+					pause_back_script.x = pause_back_script.x + num;
 				}
 				else
 				{
@@ -40,9 +40,9 @@ public class options_back_script : MonoBehaviour
 			{
 				pause_options_script pause_options_script = gameObject2.GetComponent("pause_options_script") as pause_options_script;
 				pause_options_script.active2 = 0;
-				if (pause_options_script.x < (float)Screen.width)
+				if (pause_options_script.x < Screen.width)
 				{
-					pause_options_script.x = pause_options_script.x + (float)num;
+					pause_options_script.x = pause_options_script.x + num;
 				}
 				else
 				{
@@ -54,9 +54,9 @@ public class options_back_script : MonoBehaviour
 			{
 				pause_continue_script pause_continue_script = gameObject3.GetComponent("pause_continue_script") as pause_continue_script;
 				pause_continue_script.active2 = 0;
-				if (pause_continue_script.x < (float)Screen.width)
+				if (pause_continue_script.x < Screen.width)
 				{
-					pause_continue_script.x = pause_continue_script.x + (float)num;
+					pause_continue_script.x = pause_continue_script.x + num;
 				}
 				else
 				{
@@ -68,19 +68,19 @@ public class options_back_script : MonoBehaviour
 			{
 				pause_exit_script pause_exit_script = gameObject4.GetComponent("pause_exit_script") as pause_exit_script;
 				pause_exit_script.active2 = 0;
-				if (pause_exit_script.x < (float)Screen.width)
+				if (pause_exit_script.x < Screen.width)
 				{
-					pause_exit_script.x = pause_exit_script.x + (float)num;
+					pause_exit_script.x = pause_exit_script.x + num;
 				}
 				else
 				{
 					UnityEngine.Object.Destroy(gameObject4);
 				}
 			}
-			if (this.y > (float)Screen.height - this.height)
+			if (this.y > Screen.height - this.height)
 			{
-				this.y -= (float)(num * 2);
-				if (this.y < (float)Screen.height - this.height)
+				this.y -= num * 2;
+				if (this.y < Screen.height - this.height)
 				{
 					this.y = 0f;
 				}
@@ -89,7 +89,7 @@ public class options_back_script : MonoBehaviour
 		else
 		{
 			this.y += 20f;
-			if (this.y > (float)Screen.height)
+			if (this.y > Screen.height)
 			{
 				UnityEngine.Object.Destroy(base.gameObject);
 				GameObject gameObject5 = GameObject.Find("button_pause");

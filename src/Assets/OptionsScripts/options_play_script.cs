@@ -35,10 +35,10 @@ public class options_play_script : MonoBehaviour
 	}
 	public void Start()
 	{
-		this.width = (float)Screen.width / 4.3f;
-		this.height = (float)Screen.height / 3.3f;
-		this.x = (float)Screen.width - this.width * 1.7f;
-		this.y = (float)Screen.height - this.height * 1.05f;
+		this.width = Screen.width / 4.3f;
+		this.height = Screen.height / 3.3f;
+		this.x = Screen.width - this.width * 1.7f;
+		this.y = Screen.height - this.height * 1.05f;
 		this.mask_width = this.width;
 		this.mask_height = this.height;
 		this.mask_x = this.x;
@@ -53,7 +53,7 @@ public class options_play_script : MonoBehaviour
 			float num2 = this.mask_height - this.height;
 			this.mask_y -= num2 / 2f;
 		}
-		this.y += (float)(Screen.height / 3);
+		this.y += Screen.height / 3;
 	}
 	public void Update()
 	{
@@ -62,7 +62,7 @@ public class options_play_script : MonoBehaviour
 		{
 			if (this.active2 == 1)
 			{
-				if ((float)Screen.height - Input.mousePosition.y > this.y && (float)Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
+				if (Screen.height - Input.mousePosition.y > this.y && Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
 				{
 					this.scale = 1.1f;
 					if (Input.GetMouseButtonDown(0) && GameObject.Find("pause_back(Clone)") == null)
@@ -99,12 +99,12 @@ public class options_play_script : MonoBehaviour
 				{
 					this.scale = 1f;
 				}
-				if (this.y > (float)Screen.height - this.height * 1.05f)
+				if (this.y > Screen.height - this.height * 1.05f)
 				{
-					this.y -= (float)num;
-					if (this.y < (float)Screen.height - this.height * 1.05f)
+					this.y -= num;
+					if (this.y < Screen.height - this.height * 1.05f)
 					{
-						this.y = (float)Screen.height - this.height * 1.05f;
+						this.y = Screen.height - this.height * 1.05f;
 					}
 				}
 			}
@@ -112,7 +112,7 @@ public class options_play_script : MonoBehaviour
 		else
 		{
 			this.y += 20f;
-			if (this.y > (float)Screen.height)
+			if (this.y > Screen.height)
 			{
 				UnityEngine.Object.Destroy(base.gameObject);
 			}

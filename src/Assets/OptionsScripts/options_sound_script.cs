@@ -42,10 +42,10 @@ public class options_sound_script : MonoBehaviour
 	}
 	public void Start()
 	{
-		this.width = (float)(Screen.width / 6);
-		this.height = (float)Screen.height / 4.5f;
+		this.width = Screen.width / 6;
+		this.height = Screen.height / 4.5f;
 		this.x = this.width * 0.9f;
-		this.y = (float)Screen.height - this.height * 1.15f;
+		this.y = Screen.height - this.height * 1.15f;
 		this.mask_width = this.width;
 		this.mask_height = this.height;
 		this.mask_x = this.x;
@@ -60,7 +60,7 @@ public class options_sound_script : MonoBehaviour
 			float num2 = this.mask_height - this.height;
 			this.mask_y -= num2 / 2f;
 		}
-		this.y += (float)(Screen.height / 3);
+		this.y += Screen.height / 3;
 		this.me_enabled = (int)UnityScript.Lang.UnityBuiltins.parseFloat(PlayerPrefs.GetString("sound_enabled"));
 		this.my_gg = GameObject.Find("gg");
 		this.my_gg_script = (this.my_gg.GetComponent("gg_script") as gg_script);
@@ -74,7 +74,7 @@ public class options_sound_script : MonoBehaviour
 		{
 			if (this.active2 == 1)
 			{
-				if ((float)Screen.height - Input.mousePosition.y > this.y && (float)Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
+				if (Screen.height - Input.mousePosition.y > this.y && Screen.height - Input.mousePosition.y < this.y + this.height && Input.mousePosition.x > this.x && Input.mousePosition.x < this.x + this.width)
 				{
 					this.scale = 1.1f;
 					if (Input.GetMouseButtonDown(0))
@@ -105,12 +105,12 @@ public class options_sound_script : MonoBehaviour
 				{
 					this.scale = 1f;
 				}
-				if (this.y > (float)Screen.height - this.height * 1.15f)
+				if (this.y > Screen.height - this.height * 1.15f)
 				{
-					this.y -= (float)num;
-					if (this.y < (float)Screen.height - this.height * 1.15f)
+					this.y -= num;
+					if (this.y < Screen.height - this.height * 1.15f)
 					{
-						this.y = (float)Screen.height - this.height * 1.15f;
+						this.y = Screen.height - this.height * 1.15f;
 					}
 				}
 			}
@@ -118,7 +118,7 @@ public class options_sound_script : MonoBehaviour
 		else
 		{
 			this.y += 20f;
-			if (this.y > (float)Screen.height)
+			if (this.y > Screen.height)
 			{
 				UnityEngine.Object.Destroy(base.gameObject);
 			}

@@ -41,10 +41,10 @@ public class sens_slider_script : MonoBehaviour
 	}
 	public void Start()
 	{
-		this.width = (float)(Screen.width / 13);
-		this.height = (float)(Screen.height / 10);
+		this.width = Screen.width / 13;
+		this.height = Screen.height / 10;
 		this.min_x = Mathf.Ceil(this.width - this.width / 4f) * 2f;
-		this.max_x = Mathf.Ceil((float)Screen.width - (this.width * 2.9f - this.width / 4f));
+		this.max_x = Mathf.Ceil(Screen.width - (this.width * 2.9f - this.width / 4f));
 		this.x = Mathf.Ceil(this.min_x + (this.max_x - this.min_x) / 2f);
 		this.y = this.height * 5.37f;
 		this.mask_width = this.width;
@@ -61,7 +61,7 @@ public class sens_slider_script : MonoBehaviour
 			float num2 = this.mask_height - this.height;
 			this.mask_y -= num2 / 2f;
 		}
-		this.y += (float)(Screen.height / 3);
+		this.y += Screen.height / 3;
 		this.x = this.min_x + (this.max_x - this.min_x) * UnityScript.Lang.UnityBuiltins.parseFloat(PlayerPrefs.GetString("sens_value"));
 	}
 	public void Update()
@@ -73,7 +73,7 @@ public class sens_slider_script : MonoBehaviour
 			while (num2 < Input.touchCount)
 			{
 				this.touch_x = Input.GetTouch(num2).position.x;
-				this.touch_y = (float)Screen.height - Input.GetTouch(num2).position.y;
+				this.touch_y = Screen.height - Input.GetTouch(num2).position.y;
 				if (this.touch_x > this.min_x && this.touch_x < this.max_x + this.width && this.touch_y > this.mask_y && this.touch_y < this.mask_y + this.mask_height && Input.GetTouch(num2).phase == TouchPhase.Moved)
 				{
 					this.x = this.touch_x - this.width / 2f;
@@ -88,7 +88,7 @@ public class sens_slider_script : MonoBehaviour
 				}
 				num2++;
 			}
-			if (Input.mousePosition.x > this.min_x && Input.mousePosition.x < this.max_x + this.width && (float)Screen.height - Input.mousePosition.y > this.y && (float)Screen.height - Input.mousePosition.y < this.y + this.height && Input.GetMouseButton(0))
+			if (Input.mousePosition.x > this.min_x && Input.mousePosition.x < this.max_x + this.width && Screen.height - Input.mousePosition.y > this.y && Screen.height - Input.mousePosition.y < this.y + this.height && Input.GetMouseButton(0))
 			{
 				this.x = Input.mousePosition.x - this.width / 2f;
 				if (this.x < this.min_x)
@@ -102,7 +102,7 @@ public class sens_slider_script : MonoBehaviour
 			}
 			if (this.y > this.height * 5.37f)
 			{
-				this.y -= (float)num;
+				this.y -= num;
 				if (this.y < this.height * 5.37f)
 				{
 					this.y = this.height * 5.37f;
@@ -121,7 +121,7 @@ public class sens_slider_script : MonoBehaviour
 		else
 		{
 			this.y += 20f;
-			if (this.y > (float)Screen.height)
+			if (this.y > Screen.height)
 			{
 				UnityEngine.Object.Destroy(base.gameObject);
 			}

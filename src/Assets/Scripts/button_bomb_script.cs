@@ -46,10 +46,10 @@ public class button_bomb_script : MonoBehaviour
 	{
 		my_gg = GameObject.Find("gg");
 		my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
-		width = (float)Screen.width * 0.5f;
-		height = (float)(Screen.height / 8);
-		x = ((float)Screen.width - width) / 2f;
-		y = (float)(Screen.height / 7 * 5) + (float)Screen.height * 0.04f;
+		width = Screen.width * 0.5f;
+		height = Screen.height / 8;
+		x = (Screen.width - width) / 2f;
+		y = Screen.height / 7 * 5 + Screen.height * 0.04f;
 		mask_width = width;
 		mask_height = height;
 		mask_x = x;
@@ -72,7 +72,7 @@ public class button_bomb_script : MonoBehaviour
 		while (num3 < Input.touchCount)
 		{
 			touch_x = Input.GetTouch(num3).position.x;
-			touch_y = (float)Screen.height - Input.GetTouch(num3).position.y;
+			touch_y = Screen.height - Input.GetTouch(num3).position.y;
 			if ((touch_x > mask_x) && (touch_x < mask_x + mask_width) && (touch_y > mask_y) && (touch_y < mask_y + mask_height))
 			{
 				if (Input.GetTouch(num3).phase == TouchPhase.Began)
@@ -86,7 +86,7 @@ public class button_bomb_script : MonoBehaviour
 			}
 			num3++;
 		}
-		if (((float)Screen.height - Input.mousePosition.y > y) && ((float)Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width) && Input.GetMouseButtonDown(0))
+		if ((Screen.height - Input.mousePosition.y > y) && (Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width) && Input.GetMouseButtonDown(0))
 		{
 			GameObject gameObject = GameObject.Find("button_border(Clone)");
 			button_border_script button_border_script = (button_border_script)gameObject.GetComponent("button_border_script");

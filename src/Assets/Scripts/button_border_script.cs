@@ -39,10 +39,10 @@ public class button_border_script : MonoBehaviour
 	public virtual void Start()
 	{
 		curr_select = "reload";
-		width = (float)Screen.width * 0.5f;
-		height = (float)(Screen.height / 8);
-		my_x = ((float)Screen.width - width) / 2f;
-		my_y = (float)(Screen.height / 7) + (float)Screen.height * 0.08f;
+		width = Screen.width * 0.5f;
+		height = Screen.height / 8;
+		my_x = (Screen.width - width) / 2f;
+		my_y = Screen.height / 7 + Screen.height * 0.08f;
 		my_gg = GameObject.Find("gg");
 		my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
 	}

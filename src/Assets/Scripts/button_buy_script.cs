@@ -72,10 +72,10 @@ public class button_buy_script : MonoBehaviour
 	{
 		my_gg = GameObject.Find("gg");
 		my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
-		width = (float)(Screen.width / 7);
-		height = (float)(Screen.height / 10);
-		x = (float)(Screen.width / 2) - width / 2f;
-		y = (float)Screen.height * 0.89f;
+		width = Screen.width / 7;
+		height = Screen.height / 10;
+		x = Screen.width / 2 - width / 2f;
+		y = Screen.height * 0.89f;
 		mask_width = width;
 		mask_height = height;
 		mask_x = x;
@@ -94,7 +94,7 @@ public class button_buy_script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (((float)Screen.height - Input.mousePosition.y > y) && ((float)Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width))
+		if ((Screen.height - Input.mousePosition.y > y) && (Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width))
 		{
 			scale = 1.1f;
 			if (Input.GetMouseButtonDown(0))

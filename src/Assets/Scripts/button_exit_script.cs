@@ -48,10 +48,10 @@ public class button_exit_script : MonoBehaviour
 	{
 		my_gg = GameObject.Find("gg");
 		my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
-		width = (float)(Screen.width / 12);
-		height = (float)(Screen.height / 10);
-		x = (float)Screen.width - width * 4f;
-		y = (float)Screen.height * 0.89f;
+		width = Screen.width / 12;
+		height = Screen.height / 10;
+		x = Screen.width - width * 4f;
+		y = Screen.height * 0.89f;
 		mask_width = width;
 		mask_height = height;
 		mask_x = x;
@@ -70,7 +70,7 @@ public class button_exit_script : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (((float)Screen.height - Input.mousePosition.y > y) && ((float)Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width))
+		if ((Screen.height - Input.mousePosition.y > y) && (Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width))
 		{
 			scale = 1.1f;
 			if (Input.GetMouseButtonDown(0))

@@ -42,7 +42,7 @@ public class bomb3_script : MonoBehaviour
         if (del_rel > time)
         {
             scale -= 0.1f;
-            transform.localScale = new Vector3((float)scale, (float)scale, (float)scale);
+            transform.localScale = new Vector3(scale, scale, scale);
             if (scale <= 0)
                 Destroy(gameObject);
         }

@@ -82,13 +82,13 @@ public class button_buy_script : MonoBehaviour
 		mask_y = y;
 		if (mask_width != width)
 		{
-			float num = mask_width - width;
-			mask_x -= num / 2f;
+			float cut = mask_width - width;
+			mask_x -= cut / 2f;
 		}
 		if (mask_height != height)
 		{
-			float num2 = mask_height - height;
-			mask_y -= num2 / 2f;
+			float cut = mask_height - height;
+			mask_y -= cut / 2f;
 		}
 	}
 
@@ -99,8 +99,8 @@ public class button_buy_script : MonoBehaviour
 			scale = 1.1f;
 			if (Input.GetMouseButtonDown(0))
 			{
-				GameObject gameObject = GameObject.Find("button_border(Clone)");
-				button_border_script button_border_script = (button_border_script)gameObject.GetComponent("button_border_script");
+				GameObject button_border = GameObject.Find("button_border(Clone)");
+				button_border_script button_border_script = (button_border_script)button_border.GetComponent("button_border_script");
 				if (button_border_script.curr_select == "reload" && my_gg_script.money >= 1000 && my_gg_script.reload_level < 4)
 				{
 					my_gg_script.reload_level = my_gg_script.reload_level + 1;

@@ -58,13 +58,13 @@ public class button_exit_script : MonoBehaviour
 		mask_y = y;
 		if (mask_width != width)
 		{
-			float num = mask_width - width;
-			mask_x -= num / 2f;
+			float cut = mask_width - width;
+			mask_x -= cut / 2f;
 		}
 		if (mask_height != height)
 		{
-			float num2 = mask_height - height;
-			mask_y -= num2 / 2f;
+			float cut = mask_height - height;
+			mask_y -= cut / 2f;
 		}
 	}
 
@@ -75,18 +75,18 @@ public class button_exit_script : MonoBehaviour
 			scale = 1.1f;
 			if (Input.GetMouseButtonDown(0))
 			{
-				GameObject gameObject = GameObject.Find("button_border(Clone)");
-				button_border_script button_border_script = (button_border_script)gameObject.GetComponent("button_border_script");
-				GameObject gameObject2 = GameObject.Find("shop(Clone)");
-				shop_script shop_script = (shop_script)gameObject2.GetComponent("shop_script");
+				GameObject button_border = GameObject.Find("button_border(Clone)");
+				button_border_script button_border_script = (button_border_script)button_border.GetComponent("button_border_script");
+				GameObject shop = GameObject.Find("shop(Clone)");
+				shop_script shop_script = (shop_script)shop.GetComponent("shop_script");
 				for (int index = 0; index < shop_script.all_buttons.Length; index++)
 				{
 					UnityEngine.Object.Destroy(shop_script.all_buttons[index]);
 				}
 				if (GameObject.Find("shop(Clone)") != null)
 				{
-					gameObject2 = GameObject.Find("shop(Clone)");
-					shop_script = (shop_script)gameObject2.GetComponent("shop_script");
+					shop = GameObject.Find("shop(Clone)");
+					shop_script = (shop_script)shop.GetComponent("shop_script");
 					for (int index = 0; index < shop_script.all_buttons.Length; index++)
 					{
 						UnityEngine.Object.Destroy(shop_script.all_buttons[index]);

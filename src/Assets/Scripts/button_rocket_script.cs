@@ -56,40 +56,40 @@ public class button_rocket_script : MonoBehaviour
 		mask_y = y;
 		if (mask_width != width)
 		{
-			float num = mask_width - width;
-			mask_x -= num / 2f;
+			float cut = mask_width - width;
+			mask_x -= cut / 2f;
 		}
 		if (mask_height != height)
 		{
-			float num2 = mask_height - height;
-			mask_y -= num2 / 2f;
+			float cut = mask_height - height;
+			mask_y -= cut / 2f;
 		}
 	}
 
 	public virtual void Update()
 	{
-		int num3 = 0;
-		while (num3 < Input.touchCount)
+		int touch_index = 0;
+		while (touch_index < Input.touchCount)
 		{
-			touch_x = Input.GetTouch(num3).position.x;
-			touch_y = Screen.height - Input.GetTouch(num3).position.y;
+			touch_x = Input.GetTouch(touch_index).position.x;
+			touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
 			if ((touch_x > mask_x) && (touch_x < mask_x + mask_width) && (touch_y > mask_y) && (touch_y < mask_y + mask_height))
 			{
-				if (Input.GetTouch(num3).phase == TouchPhase.Began)
+				if (Input.GetTouch(touch_index).phase == TouchPhase.Began)
 				{
-					GameObject gameObject = GameObject.Find("button_border(Clone)");
-					button_border_script button_border_script = (button_border_script)gameObject.GetComponent("button_border_script");
+					GameObject button_border = GameObject.Find("button_border(Clone)");
+					button_border_script button_border_script = (button_border_script)button_border.GetComponent("button_border_script");
 					button_border_script.curr_select = "rocket";
 					button_border_script.my_x = x;
 					button_border_script.my_y = y;
 				}
 			}
-			num3++;
+			touch_index++;
 		}
 		if ((Screen.height - Input.mousePosition.y > y) && (Screen.height - Input.mousePosition.y < y + height) && (Input.mousePosition.x > x) && (Input.mousePosition.x < x + width) && Input.GetMouseButtonDown(0))
 		{
-			GameObject gameObject = GameObject.Find("button_border(Clone)");
-			button_border_script button_border_script = (button_border_script)gameObject.GetComponent("button_border_script");
+			GameObject button_border = GameObject.Find("button_border(Clone)");
+			button_border_script button_border_script = (button_border_script)button_border.GetComponent("button_border_script");
 			button_border_script.curr_select = "rocket";
 			button_border_script.my_x = x;
 			button_border_script.my_y = y;

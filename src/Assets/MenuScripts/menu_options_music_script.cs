@@ -52,13 +52,13 @@ public class menu_options_music_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float num = this.mask_width - this.width;
-			this.mask_x -= num / 2f;
+			float cut = this.mask_width - this.width;
+			this.mask_x -= cut / 2f;
 		}
 		if (this.mask_height != this.height)
 		{
-			float num2 = this.mask_height - this.height;
-			this.mask_y -= num2 / 2f;
+			float cut = this.mask_height - this.height;
+			this.mask_y -= cut / 2f;
 		}
 		this.y += Screen.height / 3;
 		if (PlayerPrefs.GetString("music_enabled") == string.Empty)
@@ -69,7 +69,7 @@ public class menu_options_music_script : MonoBehaviour
 	}
 	public void Update()
 	{
-		int num = 15;
+		int speed = 15;
 		if (this.end == 0)
 		{
 			if (this.active2 == 1)
@@ -105,7 +105,7 @@ public class menu_options_music_script : MonoBehaviour
 				}
 				if (this.y > Screen.height - this.height)
 				{
-					this.y -= num;
+					this.y -= speed;
 					if (this.y < Screen.height - this.height)
 					{
 						this.y = Screen.height - this.height;

@@ -18,68 +18,68 @@ public class options_back_script : MonoBehaviour
 	}
 	public void Update()
 	{
-		int num = 15;
+		int speed = 15;
 		if (this.end == 0)
 		{
-			GameObject gameObject = GameObject.Find("pause_back(Clone)");
-			if (gameObject != null)
+			GameObject pause_back = GameObject.Find("pause_back(Clone)");
+			if (pause_back != null)
 			{
-				pause_back_script pause_back_script = gameObject.GetComponent("pause_back_script") as pause_back_script;
+				pause_back_script pause_back_script = pause_back.GetComponent("pause_back_script") as pause_back_script;
 				pause_back_script.active2 = 0;
 				if (pause_back_script.x < Screen.width)
 				{
-					pause_back_script.x = pause_back_script.x + num;
+					pause_back_script.x = pause_back_script.x + speed;
 				}
 				else
 				{
-					UnityEngine.Object.Destroy(gameObject);
+					UnityEngine.Object.Destroy(pause_back);
 				}
 			}
-			GameObject gameObject2 = GameObject.Find("pause_options(Clone)");
-			if (gameObject2 != null)
+			GameObject pause_options = GameObject.Find("pause_options(Clone)");
+			if (pause_options != null)
 			{
-				pause_options_script pause_options_script = gameObject2.GetComponent("pause_options_script") as pause_options_script;
+				pause_options_script pause_options_script = pause_options.GetComponent("pause_options_script") as pause_options_script;
 				pause_options_script.active2 = 0;
 				if (pause_options_script.x < Screen.width)
 				{
-					pause_options_script.x = pause_options_script.x + num;
+					pause_options_script.x = pause_options_script.x + speed;
 				}
 				else
 				{
-					UnityEngine.Object.Destroy(gameObject2);
+					UnityEngine.Object.Destroy(pause_options);
 				}
 			}
-			GameObject gameObject3 = GameObject.Find("pause_continue(Clone)");
-			if (gameObject3 != null)
+			GameObject pause_continue = GameObject.Find("pause_continue(Clone)");
+			if (pause_continue != null)
 			{
-				pause_continue_script pause_continue_script = gameObject3.GetComponent("pause_continue_script") as pause_continue_script;
+				pause_continue_script pause_continue_script = pause_continue.GetComponent("pause_continue_script") as pause_continue_script;
 				pause_continue_script.active2 = 0;
 				if (pause_continue_script.x < Screen.width)
 				{
-					pause_continue_script.x = pause_continue_script.x + num;
+					pause_continue_script.x = pause_continue_script.x + speed;
 				}
 				else
 				{
-					UnityEngine.Object.Destroy(gameObject3);
+					UnityEngine.Object.Destroy(pause_continue);
 				}
 			}
-			GameObject gameObject4 = GameObject.Find("pause_exit(Clone)");
-			if (gameObject4 != null)
+			GameObject pause_exit = GameObject.Find("pause_exit(Clone)");
+			if (pause_exit != null)
 			{
-				pause_exit_script pause_exit_script = gameObject4.GetComponent("pause_exit_script") as pause_exit_script;
+				pause_exit_script pause_exit_script = pause_exit.GetComponent("pause_exit_script") as pause_exit_script;
 				pause_exit_script.active2 = 0;
 				if (pause_exit_script.x < Screen.width)
 				{
-					pause_exit_script.x = pause_exit_script.x + num;
+					pause_exit_script.x = pause_exit_script.x + speed;
 				}
 				else
 				{
-					UnityEngine.Object.Destroy(gameObject4);
+					UnityEngine.Object.Destroy(pause_exit);
 				}
 			}
 			if (this.y > Screen.height - this.height)
 			{
-				this.y -= num * 2;
+				this.y -= speed * 2;
 				if (this.y < Screen.height - this.height)
 				{
 					this.y = 0f;
@@ -92,8 +92,8 @@ public class options_back_script : MonoBehaviour
 			if (this.y > Screen.height)
 			{
 				UnityEngine.Object.Destroy(base.gameObject);
-				GameObject gameObject5 = GameObject.Find("button_pause");
-				button_pause_script button_pause_script = gameObject5.GetComponent("button_pause_script") as button_pause_script;
+				GameObject button_pause = GameObject.Find("button_pause");
+				button_pause_script button_pause_script = button_pause.GetComponent("button_pause_script") as button_pause_script;
 				button_pause_script.pause = 0;
 			}
 		}

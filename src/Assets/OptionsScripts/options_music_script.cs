@@ -52,13 +52,13 @@ public class options_music_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float num = this.mask_width - this.width;
-			this.mask_x -= num / 2f;
+			float cut = this.mask_width - this.width;
+			this.mask_x -= cut / 2f;
 		}
 		if (this.mask_height != this.height)
 		{
-			float num2 = this.mask_height - this.height;
-			this.mask_y -= num2 / 2f;
+			float cut = this.mask_height - this.height;
+			this.mask_y -= cut / 2f;
 		}
 		this.y += Screen.height / 3;
 		this.me_enabled = (int)UnityScript.Lang.UnityBuiltins.parseFloat(PlayerPrefs.GetString("music_enabled"));
@@ -69,7 +69,7 @@ public class options_music_script : MonoBehaviour
 	}
 	public void Update()
 	{
-		int num = 15;
+		int speed = 15;
 		if (this.end == 0)
 		{
 			if (this.active2 == 1)
@@ -107,7 +107,7 @@ public class options_music_script : MonoBehaviour
 				}
 				if (this.y > Screen.height - this.height * 1.25f)
 				{
-					this.y -= num;
+					this.y -= speed;
 					if (this.y < Screen.height - this.height * 1.25f)
 					{
 						this.y = Screen.height - this.height * 1.25f;

@@ -45,19 +45,19 @@ public class options_play_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float num = this.mask_width - this.width;
-			this.mask_x -= num / 2f;
+			float cut = this.mask_width - this.width;
+			this.mask_x -= cut / 2f;
 		}
 		if (this.mask_height != this.height)
 		{
-			float num2 = this.mask_height - this.height;
-			this.mask_y -= num2 / 2f;
+			float cut = this.mask_height - this.height;
+			this.mask_y -= cut / 2f;
 		}
 		this.y += Screen.height / 3;
 	}
 	public void Update()
 	{
-		int num = 15;
+		int speed = 15;
 		if (this.end == 0)
 		{
 			if (this.active2 == 1)
@@ -67,30 +67,28 @@ public class options_play_script : MonoBehaviour
 					this.scale = 1.1f;
 					if (Input.GetMouseButtonDown(0) && GameObject.Find("pause_back(Clone)") == null)
 					{
-						GameObject gameObject = GameObject.Find("options_back(Clone)");
-						options_back_script options_back_script = gameObject.GetComponent("options_back_script") as options_back_script;
+						GameObject options_back = GameObject.Find("options_back(Clone)");
+						options_back_script options_back_script = options_back.GetComponent("options_back_script") as options_back_script;
 						options_back_script.end = 1;
-						GameObject gameObject2 = GameObject.Find("options_sound(Clone)");
-						options_sound_script options_sound_script = gameObject2.GetComponent("options_sound_script") as options_sound_script;
+						GameObject options_sound = GameObject.Find("options_sound(Clone)");
+						options_sound_script options_sound_script = options_sound.GetComponent("options_sound_script") as options_sound_script;
 						options_sound_script.end = 1;
-						GameObject gameObject3 = GameObject.Find("options_music(Clone)");
-						options_music_script options_music_script = gameObject3.GetComponent("options_music_script") as options_music_script;
+						GameObject options_music = GameObject.Find("options_music(Clone)");
+						options_music_script options_music_script = options_music.GetComponent("options_music_script") as options_music_script;
 						options_music_script.end = 1;
-						GameObject gameObject4 = GameObject.Find("options_play(Clone)");
-						options_play_script options_play_script = gameObject4.GetComponent("options_play_script") as options_play_script;
+						GameObject options_play = GameObject.Find("options_play(Clone)");
+						options_play_script options_play_script = options_play.GetComponent("options_play_script") as options_play_script;
 						options_play_script.end = 1;
-						GameObject gameObject5 = GameObject.Find("sens_slider(Clone)");
-						sens_slider_script sens_slider_script = gameObject5.GetComponent("sens_slider_script") as sens_slider_script;
+						GameObject sens_slider = GameObject.Find("sens_slider(Clone)");
+						sens_slider_script sens_slider_script = sens_slider.GetComponent("sens_slider_script") as sens_slider_script;
 						sens_slider_script.end = 1;
 						Time.timeScale = 1f;
-						GameObject[] array = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
-						GameObject[] array2 = array;
-						for (int i = 0; i < array2.Length; i++)
+						GameObject[] all_obj = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
+						foreach (GameObject c in all_obj)
 						{
-							GameObject gameObject6 = array2[i];
-							if (gameObject6.name != "pause_controller")
+							if (c.name != "pause_controller")
 							{
-								gameObject6.SendMessage("play", SendMessageOptions.DontRequireReceiver);
+								c.SendMessage("play", SendMessageOptions.DontRequireReceiver);
 							}
 						}
 					}
@@ -101,7 +99,7 @@ public class options_play_script : MonoBehaviour
 				}
 				if (this.y > Screen.height - this.height * 1.05f)
 				{
-					this.y -= num;
+					this.y -= speed;
 					if (this.y < Screen.height - this.height * 1.05f)
 					{
 						this.y = Screen.height - this.height * 1.05f;

@@ -53,28 +53,28 @@ public class sens_slider_script : MonoBehaviour
 		this.mask_y = this.y;
 		if (this.mask_width != this.width)
 		{
-			float num = this.mask_width - this.width;
-			this.mask_x -= num / 2f;
+			float cut = this.mask_width - this.width;
+			this.mask_x -= cut / 2f;
 		}
 		if (this.mask_height != this.height)
 		{
-			float num2 = this.mask_height - this.height;
-			this.mask_y -= num2 / 2f;
+			float cut = this.mask_height - this.height;
+			this.mask_y -= cut / 2f;
 		}
 		this.y += Screen.height / 3;
 		this.x = this.min_x + (this.max_x - this.min_x) * UnityScript.Lang.UnityBuiltins.parseFloat(PlayerPrefs.GetString("sens_value"));
 	}
 	public void Update()
 	{
-		int num = 12;
+		int speed = 12;
 		if (this.end == 0)
 		{
-			int num2 = 0;
-			while (num2 < Input.touchCount)
+			int touch_index = 0;
+			while (touch_index < Input.touchCount)
 			{
-				this.touch_x = Input.GetTouch(num2).position.x;
-				this.touch_y = Screen.height - Input.GetTouch(num2).position.y;
-				if (this.touch_x > this.min_x && this.touch_x < this.max_x + this.width && this.touch_y > this.mask_y && this.touch_y < this.mask_y + this.mask_height && Input.GetTouch(num2).phase == TouchPhase.Moved)
+				this.touch_x = Input.GetTouch(touch_index).position.x;
+				this.touch_y = Screen.height - Input.GetTouch(touch_index).position.y;
+				if (this.touch_x > this.min_x && this.touch_x < this.max_x + this.width && this.touch_y > this.mask_y && this.touch_y < this.mask_y + this.mask_height && Input.GetTouch(touch_index).phase == TouchPhase.Moved)
 				{
 					this.x = this.touch_x - this.width / 2f;
 					if (this.x < this.min_x)
@@ -86,7 +86,7 @@ public class sens_slider_script : MonoBehaviour
 						this.x = this.max_x;
 					}
 				}
-				num2++;
+				touch_index++;
 			}
 			if (Input.mousePosition.x > this.min_x && Input.mousePosition.x < this.max_x + this.width && Screen.height - Input.mousePosition.y > this.y && Screen.height - Input.mousePosition.y < this.y + this.height && Input.GetMouseButton(0))
 			{
@@ -102,14 +102,13 @@ public class sens_slider_script : MonoBehaviour
 			}
 			if (this.y > this.height * 5.37f)
 			{
-				this.y -= num;
+				this.y -= speed;
 				if (this.y < this.height * 5.37f)
 				{
 					this.y = this.height * 5.37f;
 				}
 			}
-			string text = null;
-			text = ((this.x - this.min_x) / (this.max_x - this.min_x)).ToString("#.##");
+			string text = ((this.x - this.min_x) / (this.max_x - this.min_x)).ToString("#.##");
 			if (text == string.Empty)
 			{
 				text = "0";

@@ -94,9 +94,6 @@ public class button_pause_script : MonoBehaviour
                 my_gg = GameObject.Find("gg");
                 my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
             }
-            float fire_x = Input.mousePosition.x;
-            float fire_y = Screen.height - Input.mousePosition.y;
-            int pause_2;
             if (Input.GetKeyDown("escape") || Input.GetMouseButtonDown(1))
             {
                 if (pause == 0)

@@ -86,8 +86,6 @@ public class fire_button_script : MonoBehaviour
             my_gg = GameObject.Find("gg");
             my_gg_script = (gg_script)my_gg.GetComponent("gg_script");
         }
-        float fire_x = Input.mousePosition.x;
-        float fire_y = Screen.height - Input.mousePosition.y;
         int i;
         touch_block = 0;
         for (i = 0; i < Input.touchCount; i++)

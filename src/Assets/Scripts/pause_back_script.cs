@@ -46,29 +46,29 @@ public class pause_back_script : MonoBehaviour
                     if (!(self_script.x >= 0))
                         self_script.x = 0;
                 }
-                GameObject self_2 = GameObject.Find("pause_options(Clone)");
-                pause_options_script self_script_2 = (pause_options_script)self_2.GetComponent("pause_options_script");
-                if (!(self_script_2.x <= Screen.width - self_script_2.width - self_script_2.width / 5))
+                GameObject pause_options = GameObject.Find("pause_options(Clone)");
+                pause_options_script pause_options_script = (pause_options_script)pause_options.GetComponent("pause_options_script");
+                if (!(pause_options_script.x <= Screen.width - pause_options_script.width - pause_options_script.width / 5))
                 {
-                    self_script_2.x -= speed;
-                    if (!(self_script_2.x >= Screen.width - self_script_2.width - self_script_2.width / 5))
-                        self_script_2.x = Screen.width - self_script_2.width - self_script_2.width / 5;
+                    pause_options_script.x -= speed;
+                    if (!(pause_options_script.x >= Screen.width - pause_options_script.width - pause_options_script.width / 5))
+                        pause_options_script.x = Screen.width - pause_options_script.width - pause_options_script.width / 5;
                 }
-                GameObject self_3 = GameObject.Find("pause_continue(Clone)");
-                pause_continue_script self_script_3 = (pause_continue_script)self_3.GetComponent("pause_continue_script");
-                if (!(self_script_3.x <= Screen.width - self_script_3.width - self_script_3.width / 5))
+                GameObject pause_continue = GameObject.Find("pause_continue(Clone)");
+                pause_continue_script pause_continue_script = (pause_continue_script)pause_continue.GetComponent("pause_continue_script");
+                if (!(pause_continue_script.x <= Screen.width - pause_continue_script.width - pause_continue_script.width / 5))
                 {
-                    self_script_3.x -= speed;
-                    if (!(self_script_3.x >= Screen.width - self_script_3.width - self_script_3.width / 5))
-                        self_script_3.x = Screen.width - self_script_3.width - self_script_3.width / 5;
+                    pause_continue_script.x -= speed;
+                    if (!(pause_continue_script.x >= Screen.width - pause_continue_script.width - pause_continue_script.width / 5))
+                        pause_continue_script.x = Screen.width - pause_continue_script.width - pause_continue_script.width / 5;
                 }
-                GameObject self_4 = GameObject.Find("pause_exit(Clone)");
-                pause_exit_script self_script_4 = (pause_exit_script)self_4.GetComponent("pause_exit_script");
-                if (!(self_script_4.x <= Screen.width - self_script_3.width - self_script_3.width / 3))
+                GameObject pause_exit = GameObject.Find("pause_exit(Clone)");
+                pause_exit_script pause_exit_script = (pause_exit_script)pause_exit.GetComponent("pause_exit_script");
+                if (!(pause_exit_script.x <= Screen.width - pause_continue_script.width - pause_continue_script.width / 3))
                 {
-                    self_script_4.x -= speed;
-                    if (!(self_script_4.x >= Screen.width - self_script_4.width - self_script_4.width / 3))
-                        self_script_4.x = Screen.width - self_script_4.width - self_script_4.width / 3;
+                    pause_exit_script.x -= speed;
+                    if (!(pause_exit_script.x >= Screen.width - pause_exit_script.width - pause_exit_script.width / 3))
+                        pause_exit_script.x = Screen.width - pause_exit_script.width - pause_exit_script.width / 3;
                 }
             }
         }
@@ -78,9 +78,9 @@ public class pause_back_script : MonoBehaviour
             if (!(x <= Screen.width))
             {
                 UnityEngine.Object.Destroy(gameObject);
-                GameObject py = GameObject.Find("button_pause");
-                button_pause_script script_py = (button_pause_script)py.GetComponent("button_pause_script");
-                script_py.pause = 0;
+                GameObject button_pause = GameObject.Find("button_pause");
+                button_pause_script button_pause_script = (button_pause_script)button_pause.GetComponent("button_pause_script");
+                button_pause_script.pause = 0;
             }
         }
     }

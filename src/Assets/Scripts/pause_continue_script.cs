@@ -81,9 +81,6 @@ public class pause_continue_script : MonoBehaviour
         {
             if (active2 == 1)
             {
-                float fire_x = Input.mousePosition.x;
-                float fire_y = Screen.height - Input.mousePosition.y;
-                int pause_2;
                 if (!(Screen.height - Input.mousePosition.y <= y))
                 {
                     if (!(Screen.height - Input.mousePosition.y >= y + height))
@@ -96,13 +93,13 @@ public class pause_continue_script : MonoBehaviour
                                 if (Input.GetMouseButtonDown(0))
                                 {
                                     UnityEngine.Object.Destroy(gameObject);
-                                    GameObject self = GameObject.Find("pause_back(Clone)");
-                                    pause_back_script self_script = (pause_back_script)self.GetComponent("pause_back_script");
-                                    self_script.end = 1;
-                                    GameObject self_2 = GameObject.Find("pause_exit(Clone)");
-                                    UnityEngine.Object.Destroy(self_2);
-                                    GameObject self_3 = GameObject.Find("pause_options(Clone)");
-                                    UnityEngine.Object.Destroy(self_3);
+                                    GameObject pause_back = GameObject.Find("pause_back(Clone)");
+                                    pause_back_script pause_back_script = (pause_back_script)pause_back.GetComponent("pause_back_script");
+                                    pause_back_script.end = 1;
+                                    GameObject pause_exit = GameObject.Find("pause_exit(Clone)");
+                                    UnityEngine.Object.Destroy(pause_exit);
+                                    GameObject pause_options = GameObject.Find("pause_options(Clone)");
+                                    UnityEngine.Object.Destroy(pause_options);
                                     Time.timeScale = 1;
                                     all_obj = (GameObject[])UnityEngine.Object.FindObjectsOfType(typeof(GameObject));
                                     foreach (GameObject c in all_obj)

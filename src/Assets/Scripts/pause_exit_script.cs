@@ -77,9 +77,6 @@ public class pause_exit_script : MonoBehaviour
         {
             if (active2 == 1)
             {
-                float fire_x = Input.mousePosition.x;
-                float fire_y = Screen.height - Input.mousePosition.y;
-                int pause_2;
                 if (!(Screen.height - Input.mousePosition.y <= y))
                 {
                     if (!(Screen.height - Input.mousePosition.y >= y + height))

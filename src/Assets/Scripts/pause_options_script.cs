@@ -87,8 +87,6 @@ public class pause_options_script : MonoBehaviour
         {
             if (active2 == 1)
             {
-                float fire_x = Input.mousePosition.x;
-                float fire_y = Screen.height - Input.mousePosition.y;
                 if (!(Screen.height - Input.mousePosition.y <= y))
                 {
                     if (!(Screen.height - Input.mousePosition.y >= y + height))

@@ -30,8 +30,8 @@ public class exp_part_script : MonoBehaviour
         float pos_y;
         float pos_z;
         Vector3 position;
-        this.grave += 0.5f;
-        pos_y = this.transform.position.y - this.grave;
+        this.gravity += 0.5f;
+        pos_y = this.transform.position.y - this.gravity;
         position = this.transform.position;
         position.y = pos_y;
         this.transform.position = position;
@@ -92,7 +92,7 @@ public class exp_part_script : MonoBehaviour
     private float speed;
     private int my_angle;
     public GameObject smoke;
-    private float grave;
+    private float gravity;
     private float up;
     private int fall;
     private GameObject my_gg;

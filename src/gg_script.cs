@@ -262,8 +262,8 @@ public class gg_script : MonoBehaviour
                 back_pos.x = back_x;
                 transform.position = back_pos;
             }
-            var a = .8f;
-            if (!(pos.y <= 0) && !(pos.y >= a))
+            var max_y = .8f;
+            if (!(pos.y <= 0) && !(pos.y >= max_y))
             {
                 pre_z = transform.position.z;
                 pos = my_camera.camera.WorldToViewportPoint(transform.position);
@@ -297,8 +297,8 @@ public class gg_script : MonoBehaviour
                         up_pos.z = up_z;
                         transform.position = up_pos;
                     }
-                if (!(pos.y <= a))
-                    while (pos.y > a)
+                if (!(pos.y <= max_y))
+                    while (pos.y > max_y)
                     {
                         pos = my_camera.camera.WorldToViewportPoint(transform.position);
                         var down_z = transform.position.z - 3;

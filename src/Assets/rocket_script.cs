@@ -454,11 +454,11 @@ public class rocket_script : MonoBehaviour
 			}
 			boss4_index++;
 		}
-		float _max = Mathf.Ceil(UnityEngine.Random.value * enemy_count) - 1;
+		float target_index = Mathf.Ceil(UnityEngine.Random.value * enemy_count) - 1;
 		i = 0;
 		while (i < enemy_count)
 		{
-			if (i == _max)
+			if (i == target_index)
 			{
 				target_enemy = all_enemy[i];
 			}
@@ -755,11 +755,11 @@ public class rocket_script : MonoBehaviour
 					}
 				}
 			}
-			float _max = Mathf.Ceil(UnityEngine.Random.value * enemy_count) - 1;
+			float target_index = Mathf.Ceil(UnityEngine.Random.value * enemy_count) - 1;
 			i = 0;
 			while (i < enemy_count)
 			{
-				if (i == _max)
+				if (i == target_index)
 				{
 					this.target_enemy = all_enemy[i];
 				}

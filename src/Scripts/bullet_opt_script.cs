@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -259,8 +258,7 @@ public class bullet_opt_script : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
-		int num = 0;
-		GameObject gameObject = null;
+		int boss4_y_scale = 0;
 		verefy_rel++;
 		if (verefy_rel <= verefy_need)
 		{
@@ -268,418 +266,397 @@ public class bullet_opt_script : MonoBehaviour
 		}
 		verefy_rel = 0;
 		pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
-		foreach (object item in all_tank1)
+		foreach (GameObject enemy in all_tank1)
 		{
-			gameObject = (GameObject)((!(item is GameObject)) ? RuntimeServices.Coerce(item, typeof(GameObject)) : item);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - tank1_size && point_x < tank1_size && point_y > 0f - tank1_size && point_y < tank1_size)
 				{
-					curr_tank1_script = gameObject.GetComponent("tank1_script") as tank1_script;
+					curr_tank1_script = enemy.GetComponent("tank1_script") as tank1_script;
 					curr_tank1_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item2 in all_f16)
+		foreach (GameObject enemy in all_f16)
 		{
-			gameObject = (GameObject)((!(item2 is GameObject)) ? RuntimeServices.Coerce(item2, typeof(GameObject)) : item2);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - f16_size && point_x < f16_size && point_y > 0f - f16_size && point_y < f16_size)
 				{
-					curr_f16_script = gameObject.GetComponent("f16_script") as f16_script;
+					curr_f16_script = enemy.GetComponent("f16_script") as f16_script;
 					curr_f16_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item3 in all_ling)
+		foreach (GameObject enemy in all_ling)
 		{
-			gameObject = (GameObject)((!(item3 is GameObject)) ? RuntimeServices.Coerce(item3, typeof(GameObject)) : item3);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - ling_size && point_x < ling_size && point_y > 0f - ling_size && point_y < ling_size)
 				{
-					curr_ling_script = gameObject.GetComponent("ling_script") as ling_script;
+					curr_ling_script = enemy.GetComponent("ling_script") as ling_script;
 					curr_ling_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item4 in all_mig29)
+		foreach (GameObject enemy in all_mig29)
 		{
-			gameObject = (GameObject)((!(item4 is GameObject)) ? RuntimeServices.Coerce(item4, typeof(GameObject)) : item4);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - mig29_size && point_x < mig29_size && point_y > 0f - mig29_size && point_y < mig29_size)
 				{
-					curr_mig29_script = gameObject.GetComponent("mig29_script") as mig29_script;
+					curr_mig29_script = enemy.GetComponent("mig29_script") as mig29_script;
 					curr_mig29_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item5 in all_bronco)
+		foreach (GameObject enemy in all_bronco)
 		{
-			gameObject = (GameObject)((!(item5 is GameObject)) ? RuntimeServices.Coerce(item5, typeof(GameObject)) : item5);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - bronco_size && point_x < bronco_size && point_y > 0f - bronco_size && point_y < bronco_size)
 				{
-					curr_bronco_script = gameObject.GetComponent("bronco_script") as bronco_script;
+					curr_bronco_script = enemy.GetComponent("bronco_script") as bronco_script;
 					curr_bronco_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item6 in all_stealth)
+		foreach (GameObject enemy in all_stealth)
 		{
-			gameObject = (GameObject)((!(item6 is GameObject)) ? RuntimeServices.Coerce(item6, typeof(GameObject)) : item6);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - stealth_size && point_x < stealth_size && point_y > 0f - stealth_size && point_y < stealth_size)
 				{
-					curr_stealth_script = gameObject.GetComponent("stealth_script") as stealth_script;
+					curr_stealth_script = enemy.GetComponent("stealth_script") as stealth_script;
 					curr_stealth_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item7 in all_tank2)
+		foreach (GameObject enemy in all_tank2)
 		{
-			gameObject = (GameObject)((!(item7 is GameObject)) ? RuntimeServices.Coerce(item7, typeof(GameObject)) : item7);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - tank2_size && point_x < tank2_size && point_y > 0f - tank2_size && point_y < tank2_size)
 				{
-					curr_tank2_script = gameObject.GetComponent("tank2_script") as tank2_script;
+					curr_tank2_script = enemy.GetComponent("tank2_script") as tank2_script;
 					curr_tank2_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item8 in all_f111)
+		foreach (GameObject enemy in all_f111)
 		{
-			gameObject = (GameObject)((!(item8 is GameObject)) ? RuntimeServices.Coerce(item8, typeof(GameObject)) : item8);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - f111_size && point_x < f111_size && point_y > 0f - f111_size && point_y < f111_size)
 				{
-					curr_f111_script = gameObject.GetComponent("f111_script") as f111_script;
+					curr_f111_script = enemy.GetComponent("f111_script") as f111_script;
 					curr_f111_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item9 in all_gunsite)
+		foreach (GameObject enemy in all_gunsite)
 		{
-			gameObject = (GameObject)((!(item9 is GameObject)) ? RuntimeServices.Coerce(item9, typeof(GameObject)) : item9);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - gunsite_size && point_x < gunsite_size && point_y > 0f - gunsite_size && point_y < gunsite_size)
 				{
-					curr_gunsite_script = gameObject.GetComponent("gunsite_script") as gunsite_script;
+					curr_gunsite_script = enemy.GetComponent("gunsite_script") as gunsite_script;
 					curr_gunsite_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item10 in all_mig29_2)
+		foreach (GameObject enemy in all_mig29_2)
 		{
-			gameObject = (GameObject)((!(item10 is GameObject)) ? RuntimeServices.Coerce(item10, typeof(GameObject)) : item10);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - mig29_2_size && point_x < mig29_2_size && point_y > 0f - mig29_2_size && point_y < mig29_2_size)
 				{
-					curr_mig29_2_script = gameObject.GetComponent("mig29_2_script") as mig29_2_script;
+					curr_mig29_2_script = enemy.GetComponent("mig29_2_script") as mig29_2_script;
 					curr_mig29_2_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item11 in all_truck)
+		foreach (GameObject enemy in all_truck)
 		{
-			gameObject = (GameObject)((!(item11 is GameObject)) ? RuntimeServices.Coerce(item11, typeof(GameObject)) : item11);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - truck_size && point_x < truck_size && point_y > 0f - truck_size && point_y < truck_size)
 				{
-					curr_truck_script = gameObject.GetComponent("truck_script") as truck_script;
+					curr_truck_script = enemy.GetComponent("truck_script") as truck_script;
 					curr_truck_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item12 in all_tank3)
+		foreach (GameObject enemy in all_tank3)
 		{
-			gameObject = (GameObject)((!(item12 is GameObject)) ? RuntimeServices.Coerce(item12, typeof(GameObject)) : item12);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - tank3_size && point_x < tank3_size && point_y > 0f - tank3_size && point_y < tank3_size)
 				{
-					curr_tank3_script = gameObject.GetComponent("tank3_script") as tank3_script;
+					curr_tank3_script = enemy.GetComponent("tank3_script") as tank3_script;
 					curr_tank3_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item13 in all_boss1)
+		foreach (GameObject enemy in all_boss1)
 		{
-			gameObject = (GameObject)((!(item13 is GameObject)) ? RuntimeServices.Coerce(item13, typeof(GameObject)) : item13);
-			if (!(gameObject != null))
+			if (!(enemy != null))
 			{
 				continue;
 			}
-			if (!(gameObject.transform.position.z >= my_camera.transform.position.z + 450f))
+			if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450f))
 			{
-				pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+				pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 				point_x = pos_enemy.x - pos_bullet.x;
 				point_y = pos_enemy.y - pos_bullet.y;
 				if (point_x > 0f - boss1_size && point_x < boss1_size && point_y > 0f - boss1_size && point_y < boss1_size)
 				{
-					curr_boss1_script = gameObject.GetComponent("boss1_script") as boss1_script;
+					curr_boss1_script = enemy.GetComponent("boss1_script") as boss1_script;
 					curr_boss1_script.hp -= 2;
 					my_gg_script.money += 2;
 					UnityEngine.Object.Destroy(base.gameObject);
 				}
 			}
 		}
-		foreach (object item14 in all_boss2)
+		foreach (GameObject enemy in all_boss2)
 		{
-			gameObject = (GameObject)((!(item14 is GameObject)) ? RuntimeServices.Coerce(item14, typeof(GameObject)) : item14);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - boss2_size && point_x < boss2_size && point_y > 0f - boss2_size && point_y < boss2_size)
 			{
-				curr_boss2_script = gameObject.GetComponent("boss2_script") as boss2_script;
+				curr_boss2_script = enemy.GetComponent("boss2_script") as boss2_script;
 				curr_boss2_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item15 in all_boss3)
+		foreach (GameObject enemy in all_boss3)
 		{
-			gameObject = (GameObject)((!(item15 is GameObject)) ? RuntimeServices.Coerce(item15, typeof(GameObject)) : item15);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - boss3_size && point_x < boss3_size && point_y > 0f - boss3_size && point_y < boss3_size)
 			{
-				curr_boss3_script = gameObject.GetComponent("boss3_script") as boss3_script;
+				curr_boss3_script = enemy.GetComponent("boss3_script") as boss3_script;
 				curr_boss3_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item16 in all_train1)
+		foreach (GameObject enemy in all_train1)
 		{
-			gameObject = (GameObject)((!(item16 is GameObject)) ? RuntimeServices.Coerce(item16, typeof(GameObject)) : item16);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - train1_size && point_x < train1_size && point_y > 0f - train1_size / 1.3f && point_y < train1_size / 1.3f)
 			{
-				curr_train1_script = gameObject.GetComponent("train1_script") as train1_script;
+				curr_train1_script = enemy.GetComponent("train1_script") as train1_script;
 				curr_train1_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item17 in all_train2)
+		foreach (GameObject enemy in all_train2)
 		{
-			gameObject = (GameObject)((!(item17 is GameObject)) ? RuntimeServices.Coerce(item17, typeof(GameObject)) : item17);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - train2_size && point_x < train2_size && point_y > 0f - train2_size / 1.3f && point_y < train2_size / 1.3f)
 			{
-				curr_train2_script = gameObject.GetComponent("train2_script") as train2_script;
+				curr_train2_script = enemy.GetComponent("train2_script") as train2_script;
 				curr_train2_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item18 in all_booth)
+		foreach (GameObject enemy in all_booth)
 		{
-			gameObject = (GameObject)((!(item18 is GameObject)) ? RuntimeServices.Coerce(item18, typeof(GameObject)) : item18);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - booth_size && point_x < booth_size && point_y > 0f - booth_size && point_y < booth_size)
 			{
-				curr_booth_script = gameObject.GetComponent("booth_script") as booth_script;
+				curr_booth_script = enemy.GetComponent("booth_script") as booth_script;
 				curr_booth_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item19 in all_boss5_core)
+		foreach (GameObject enemy in all_boss5_core)
 		{
-			gameObject = (GameObject)((!(item19 is GameObject)) ? RuntimeServices.Coerce(item19, typeof(GameObject)) : item19);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - boss5_core_size && point_x < boss5_core_size && point_y > 0f - boss5_core_size && point_y < boss5_core_size)
 			{
-				curr_boss5_core_script = gameObject.GetComponent("boss5_core_script") as boss5_core_script;
+				curr_boss5_core_script = enemy.GetComponent("boss5_core_script") as boss5_core_script;
 				curr_boss5_core_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item20 in all_kosmo)
+		foreach (GameObject enemy in all_kosmo)
 		{
-			gameObject = (GameObject)((!(item20 is GameObject)) ? RuntimeServices.Coerce(item20, typeof(GameObject)) : item20);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 450f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 450f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
 			if (pos_enemy.y > 0f && pos_enemy.y < 1f && point_x > 0f - kosmo_size && point_x < kosmo_size && point_y > 0f - kosmo_size && point_y < kosmo_size)
 			{
-				curr_kosmo_script = gameObject.GetComponent("kosmo_script") as kosmo_script;
+				curr_kosmo_script = enemy.GetComponent("kosmo_script") as kosmo_script;
 				curr_kosmo_script.hp -= 2;
 				my_gg_script.money += 2;
 				UnityEngine.Object.Destroy(base.gameObject);
 			}
 		}
-		foreach (object item21 in all_boss4)
+		foreach (GameObject enemy in all_boss4)
 		{
-			gameObject = (GameObject)((!(item21 is GameObject)) ? RuntimeServices.Coerce(item21, typeof(GameObject)) : item21);
-			if (!(gameObject != null) || gameObject.transform.position.z >= my_camera.transform.position.z + 600f || !(gameObject.transform.position.z > my_camera.transform.position.z))
+			if (!(enemy != null) || enemy.transform.position.z >= my_camera.transform.position.z + 600f || !(enemy.transform.position.z > my_camera.transform.position.z))
 			{
 				continue;
 			}
-			pos_enemy = my_camera.camera.WorldToViewportPoint(gameObject.transform.position);
+			pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 			point_x = pos_enemy.x - pos_bullet.x;
 			point_y = pos_enemy.y - pos_bullet.y;
-			curr_boss4_script = gameObject.GetComponent("boss4_script") as boss4_script;
-			num = ((curr_boss4_script.mode != 1 || curr_boss4_script.mode1_z != 2) ? 1 : 3);
-			if (pos_enemy.y > 0f && pos_enemy.y < 1.5f && point_x > 0f - boss4_size && point_x < boss4_size && point_y > 0f - boss4_size * num && point_y < boss4_size * num)
+			curr_boss4_script = enemy.GetComponent("boss4_script") as boss4_script;
+			boss4_y_scale = ((curr_boss4_script.mode != 1 || curr_boss4_script.mode1_z != 2) ? 1 : 3);
+			if (pos_enemy.y > 0f && pos_enemy.y < 1.5f && point_x > 0f - boss4_size && point_x < boss4_size && point_y > 0f - boss4_size * boss4_y_scale && point_y < boss4_size * boss4_y_scale)
 			{
 				curr_boss4_script.hp -= 2;
 				my_gg_script.money += 2;

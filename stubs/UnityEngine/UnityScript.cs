@@ -1,6 +1,5 @@
 // Stand-in for the UnityScript and Boo runtime libraries that Unity ships, not those
 // libraries: the few helpers the scripts, once compiled from UnityScript, still call.
-using System;
 using System.Globalization;
 
 namespace UnityScript.Lang
@@ -36,11 +35,6 @@ namespace Boo.Lang.Runtime
         public static string op_Addition(int left, string right)
         {
             return left.ToString(CultureInfo.InvariantCulture) + right;
-        }
-
-        public static object Coerce(object value, Type toType)
-        {
-            return value == null || toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType, CultureInfo.InvariantCulture);
         }
     }
 }

@@ -149,18 +149,18 @@ public class triple_bullet_script : MonoBehaviour
 			verefy_rel = 0;
 			pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
 
-			foreach(GameObject all_arr in all_tank1)
+			foreach(GameObject enemy in all_tank1)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -tank1_size && point_x < tank1_size && point_y > -tank1_size && point_y < tank1_size)
 					{
-						curr_tank1_script = all_arr.GetComponent("tank1_script") as tank1_script;
+						curr_tank1_script = enemy.GetComponent("tank1_script") as tank1_script;
 						curr_tank1_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -168,18 +168,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_f16)
+			foreach(GameObject enemy in all_f16)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -f16_size && point_x < f16_size && point_y > -f16_size && point_y < f16_size)
 					{
-						curr_f16_script = all_arr.GetComponent("f16_script") as f16_script;
+						curr_f16_script = enemy.GetComponent("f16_script") as f16_script;
 						curr_f16_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -187,18 +187,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_ling)
+			foreach(GameObject enemy in all_ling)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -ling_size && point_x < ling_size && point_y > -ling_size && point_y < ling_size)
 					{
-						curr_ling_script = all_arr.GetComponent("ling_script") as ling_script;
+						curr_ling_script = enemy.GetComponent("ling_script") as ling_script;
 						curr_ling_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -206,18 +206,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_mig29)
+			foreach(GameObject enemy in all_mig29)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -mig29_size && point_x < mig29_size && point_y > -mig29_size && point_y < mig29_size)
 					{
-						curr_mig29_script = all_arr.GetComponent("mig29_script") as mig29_script;
+						curr_mig29_script = enemy.GetComponent("mig29_script") as mig29_script;
 						curr_mig29_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -225,18 +225,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_bronco)
+			foreach(GameObject enemy in all_bronco)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -bronco_size && point_x < bronco_size && point_y > -bronco_size && point_y < bronco_size)
 					{
-						curr_bronco_script = all_arr.GetComponent("bronco_script") as bronco_script;
+						curr_bronco_script = enemy.GetComponent("bronco_script") as bronco_script;
 						curr_bronco_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -244,18 +244,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_stealth)
+			foreach(GameObject enemy in all_stealth)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -stealth_size && point_x < stealth_size && point_y > -stealth_size && point_y < stealth_size)
 					{
-						curr_stealth_script = all_arr.GetComponent("stealth_script") as stealth_script;
+						curr_stealth_script = enemy.GetComponent("stealth_script") as stealth_script;
 						curr_stealth_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -263,18 +263,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_tank2)
+			foreach(GameObject enemy in all_tank2)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -tank2_size && point_x < tank2_size && point_y > -tank2_size && point_y < tank2_size)
 					{
-						curr_tank2_script = all_arr.GetComponent("tank2_script") as tank2_script;
+						curr_tank2_script = enemy.GetComponent("tank2_script") as tank2_script;
 						curr_tank2_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -282,18 +282,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_f111)
+			foreach(GameObject enemy in all_f111)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -f111_size && point_x < f111_size && point_y > -f111_size && point_y < f111_size)
 					{
-						curr_f111_script = all_arr.GetComponent("f111_script") as f111_script;
+						curr_f111_script = enemy.GetComponent("f111_script") as f111_script;
 						curr_f111_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -301,18 +301,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_gunsite)
+			foreach(GameObject enemy in all_gunsite)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -gunsite_size && point_x < gunsite_size && point_y > -gunsite_size && point_y < gunsite_size)
 					{
-						curr_gunsite_script = all_arr.GetComponent("gunsite_script") as gunsite_script;
+						curr_gunsite_script = enemy.GetComponent("gunsite_script") as gunsite_script;
 						curr_gunsite_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -320,18 +320,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_mig29_2)
+			foreach(GameObject enemy in all_mig29_2)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -mig29_2_size && point_x < mig29_2_size && point_y > -mig29_2_size && point_y < mig29_2_size)
 					{
-						curr_mig29_2_script = all_arr.GetComponent("mig29_2_script") as mig29_2_script;
+						curr_mig29_2_script = enemy.GetComponent("mig29_2_script") as mig29_2_script;
 						curr_mig29_2_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -339,18 +339,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_truck)
+			foreach(GameObject enemy in all_truck)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -truck_size && point_x < truck_size && point_y > -truck_size && point_y < truck_size)
 					{
-						curr_truck_script = all_arr.GetComponent("truck_script") as truck_script;
+						curr_truck_script = enemy.GetComponent("truck_script") as truck_script;
 						curr_truck_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -358,18 +358,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_tank3)
+			foreach(GameObject enemy in all_tank3)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -tank3_size && point_x < tank3_size && point_y > -tank3_size && point_y < tank3_size)
 					{
-						curr_tank3_script = all_arr.GetComponent("tank3_script") as tank3_script;
+						curr_tank3_script = enemy.GetComponent("tank3_script") as tank3_script;
 						curr_tank3_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -377,18 +377,18 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_boss1)
+			foreach(GameObject enemy in all_boss1)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(point_x > -boss1_size && point_x < boss1_size && point_y > -boss1_size && point_y < boss1_size)
 					{
-						curr_boss1_script = all_arr.GetComponent("boss1_script") as boss1_script;
+						curr_boss1_script = enemy.GetComponent("boss1_script") as boss1_script;
 						curr_boss1_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -396,20 +396,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_boss2)
+			foreach(GameObject enemy in all_boss2)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -boss2_size && point_x < boss2_size && point_y > -boss2_size && point_y < boss2_size)
 					{
-						curr_boss2_script = all_arr.GetComponent("boss2_script") as boss2_script;
+						curr_boss2_script = enemy.GetComponent("boss2_script") as boss2_script;
 						curr_boss2_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -417,20 +417,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_boss3)
+			foreach(GameObject enemy in all_boss3)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -boss3_size && point_x < boss3_size && point_y > -boss3_size && point_y < boss3_size)
 					{
-						curr_boss3_script = all_arr.GetComponent("boss3_script") as boss3_script;
+						curr_boss3_script = enemy.GetComponent("boss3_script") as boss3_script;
 						curr_boss3_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -438,20 +438,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_train1)
+			foreach(GameObject enemy in all_train1)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -train1_size && point_x < train1_size && point_y > -train1_size / 1.3f && point_y < train1_size / 1.3f)
 					{
-						curr_train1_script = all_arr.GetComponent("train1_script") as train1_script;
+						curr_train1_script = enemy.GetComponent("train1_script") as train1_script;
 						curr_train1_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -459,20 +459,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_train2)
+			foreach(GameObject enemy in all_train2)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -train2_size && point_x < train2_size && point_y > -train2_size / 1.3f  && point_y < train2_size / 1.3f)
 					{
-						curr_train2_script = all_arr.GetComponent("train2_script") as train2_script;
+						curr_train2_script = enemy.GetComponent("train2_script") as train2_script;
 						curr_train2_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -480,20 +480,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_booth)
+			foreach(GameObject enemy in all_booth)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -booth_size && point_x < booth_size && point_y > -booth_size && point_y < booth_size)
 					{
-						curr_booth_script = all_arr.GetComponent("booth_script") as booth_script;
+						curr_booth_script = enemy.GetComponent("booth_script") as booth_script;
 						curr_booth_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -501,20 +501,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_boss5_core)
+			foreach(GameObject enemy in all_boss5_core)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -boss5_core_size && point_x < boss5_core_size && point_y > -boss5_core_size && point_y < boss5_core_size)
 					{
-						curr_boss5_core_script = all_arr.GetComponent("boss5_core_script") as boss5_core_script;
+						curr_boss5_core_script = enemy.GetComponent("boss5_core_script") as boss5_core_script;
 						curr_boss5_core_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -522,20 +522,20 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_kosmo)
+			foreach(GameObject enemy in all_kosmo)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 450))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
 					if(pos_enemy.y > 0 && pos_enemy.y < 1)
 					if(point_x > -kosmo_size && point_x < kosmo_size && point_y > -kosmo_size && point_y < kosmo_size)
 					{
-						curr_kosmo_script = all_arr.GetComponent("kosmo_script") as kosmo_script;
+						curr_kosmo_script = enemy.GetComponent("kosmo_script") as kosmo_script;
 						curr_kosmo_script.hp -= 3;
 						my_gg_script.money += 4;
 						Destroy(this.gameObject);
@@ -543,17 +543,17 @@ public class triple_bullet_script : MonoBehaviour
 				}
 			}
 			//------------------------------------------------------------------------------
-			foreach(GameObject all_arr in all_boss4)
+			foreach(GameObject enemy in all_boss4)
 			{
-				if(all_arr != null)
-				if(!(all_arr.transform.position.z >= my_camera.transform.position.z + 600))
-				if(!(all_arr.transform.position.z <= my_camera.transform.position.z))
+				if(enemy != null)
+				if(!(enemy.transform.position.z >= my_camera.transform.position.z + 600))
+				if(!(enemy.transform.position.z <= my_camera.transform.position.z))
 				{
-					pos_enemy = my_camera.camera.WorldToViewportPoint(all_arr.transform.position);
+					pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
 					point_x = pos_enemy.x - pos_bullet.x; 
 					point_y = pos_enemy.y - pos_bullet.y; 
 
-					curr_boss4_script = all_arr.GetComponent("boss4_script") as boss4_script;
+					curr_boss4_script = enemy.GetComponent("boss4_script") as boss4_script;
 
 					float point_y_plus = 0;
 					if(curr_boss4_script.mode == 1 && curr_boss4_script.mode1_z == 2)

@@ -206,516 +206,509 @@ public class bomb1_part : MonoBehaviour
     {
         speed++;
         transform.Translate(Vector3.forward*speed);
-        switch (1)
+        pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
+        GameObject enemy = default(GameObject);
+        var enumerator = all_tank1.GetEnumerator();
+        while (enumerator.MoveNext())
         {
-            case 1:
+            enemy = ((GameObject)(enumerator.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
                 {
-                    pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
-                    GameObject enemy = default(GameObject);
-                    var enumerator = all_tank1.GetEnumerator();
-                    while (enumerator.MoveNext())
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -tank1_size)
+                       && !(point_x >= tank1_size)
+                       && !(point_y <= -tank1_size/2
+                       || point_y >= tank1_size/2))
                     {
-                        enemy = ((GameObject)(enumerator.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -tank1_size)
-                                   && !(point_x >= tank1_size)
-                                   && !(point_y <= -tank1_size/2
-                                   || point_y >= tank1_size/2))
-                                {
-                                    curr_tank1_script = ((tank1_script)(enemy.GetComponent("tank1_script")));
-                                    curr_tank1_script.hp = (curr_tank1_script.hp - 10);
-                                }
-                            }
-                        }
+                        curr_tank1_script = ((tank1_script)(enemy.GetComponent("tank1_script")));
+                        curr_tank1_script.hp = (curr_tank1_script.hp - 10);
                     }
-                    var enumerator2 = all_f16.GetEnumerator();
-                    while (enumerator2.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator2.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -f16_size)
-                                   && !(point_x >= f16_size)
-                                   && !(point_y <= -f16_size
-                                   || point_y >= f16_size))
-                                {
-                                    curr_f16_script = ((f16_script)(enemy.GetComponent("f16_script")));
-                                    curr_f16_script.hp = (curr_f16_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator3 = all_ling.GetEnumerator();
-                    while (enumerator3.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator3.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -ling_size)
-                                   && !(point_x >= ling_size)
-                                   && !(point_y <= -ling_size
-                                   || point_y >= ling_size))
-                                {
-                                    curr_ling_script = ((ling_script)(enemy.GetComponent("ling_script")));
-                                    curr_ling_script.hp = (curr_ling_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator4 = all_mig29.GetEnumerator();
-                    while (enumerator4.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator4.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -mig29_size)
-                                   && !(point_x >= mig29_size)
-                                   && !(point_y <= -mig29_size
-                                   || point_y >= mig29_size))
-                                {
-                                    curr_mig29_script = ((mig29_script)(enemy.GetComponent("mig29_script")));
-                                    curr_mig29_script.hp = (curr_mig29_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator5 = all_bronco.GetEnumerator();
-                    while (enumerator5.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator5.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -bronco_size)
-                                   && !(point_x >= bronco_size)
-                                   && !(point_y <= -bronco_size
-                                   || point_y >= bronco_size))
-                                {
-                                    curr_bronco_script = ((bronco_script)(enemy.GetComponent("bronco_script")));
-                                    curr_bronco_script.hp = (curr_bronco_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator6 = all_stealth.GetEnumerator();
-                    while (enumerator6.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator6.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -stealth_size)
-                                   && !(point_x >= stealth_size)
-                                   && !(point_y <= -stealth_size
-                                   || point_y >= stealth_size))
-                                {
-                                    curr_stealth_script = ((stealth_script)(enemy.GetComponent("stealth_script")));
-                                    curr_stealth_script.hp = (curr_stealth_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator7 = all_tank2.GetEnumerator();
-                    while (enumerator7.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator7.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -tank2_size)
-                                   && !(point_x >= tank2_size)
-                                   && !(point_y <= -tank2_size
-                                   || point_y >= tank2_size))
-                                {
-                                    curr_tank2_script = ((tank2_script)(enemy.GetComponent("tank2_script")));
-                                    curr_tank2_script.hp = (curr_tank2_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator8 = all_f111.GetEnumerator();
-                    while (enumerator8.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator8.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -f111_size)
-                                   && !(point_x >= f111_size)
-                                   && !(point_y <= -f111_size
-                                   || point_y >= f111_size))
-                                {
-                                    curr_f111_script = ((f111_script)(enemy.GetComponent("f111_script")));
-                                    curr_f111_script.hp = (curr_f111_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator9 = all_gunsite.GetEnumerator();
-                    while (enumerator9.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator9.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -gunsite_size)
-                                   && !(point_x >= gunsite_size)
-                                   && !(point_y <= -gunsite_size
-                                   || point_y >= gunsite_size))
-                                {
-                                    curr_gunsite_script = ((gunsite_script)(enemy.GetComponent("gunsite_script")));
-                                    curr_gunsite_script.hp = (curr_gunsite_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator10 = all_mig29_2.GetEnumerator();
-                    while (enumerator10.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator10.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -mig29_2_size)
-                                   && !(point_x >= mig29_2_size)
-                                   && !(point_y <= -mig29_2_size
-                                   || point_y >= mig29_2_size))
-                                {
-                                    curr_mig29_2_script = ((mig29_2_script)(enemy.GetComponent("mig29_2_script")));
-                                    curr_mig29_2_script.hp = (curr_mig29_2_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator11 = all_truck.GetEnumerator();
-                    while (enumerator11.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator11.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -truck_size)
-                                   && !(point_x >= truck_size)
-                                   && !(point_y <= -truck_size
-                                   || point_y >= truck_size))
-                                {
-                                    curr_truck_script = ((truck_script)(enemy.GetComponent("truck_script")));
-                                    curr_truck_script.hp = (curr_truck_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator12 = all_tank3.GetEnumerator();
-                    while (enumerator12.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator12.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -tank3_size)
-                                   && !(point_x >= tank3_size)
-                                   && !(point_y <= -tank3_size
-                                   || point_y >= tank3_size))
-                                {
-                                    curr_tank3_script = ((tank3_script)(enemy.GetComponent("tank3_script")));
-                                    curr_tank3_script.hp = (curr_tank3_script.hp - 10);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator13 = all_boss1.GetEnumerator();
-                    while (enumerator13.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator13.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                point_x = (pos_enemy.x - pos_bullet.x);
-                                point_y = (pos_enemy.y - pos_bullet.y);
-                                if (!(point_x <= -boss1_size)
-                                   && !(point_x >= boss1_size)
-                                   && !(point_y <= -boss1_size
-                                   || point_y >= boss1_size))
-                                {
-                                    curr_boss1_script = ((boss1_script)(enemy.GetComponent("boss1_script")));
-                                    curr_boss1_script.hp = (curr_boss1_script.hp - 3);
-                                }
-                            }
-                        }
-                    }
-                    var enumerator14 = all_boss2.GetEnumerator();
-                    while (enumerator14.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator14.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -boss2_size)
-                                       && !(point_x >= boss2_size)
-                                       && !(point_y <= -boss2_size
-                                       || point_y >= boss2_size))
-                                    {
-                                        curr_boss2_script = ((boss2_script)(enemy.GetComponent("boss2_script")));
-                                        curr_boss2_script.hp = (curr_boss2_script.hp - 2);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator15 = all_boss3.GetEnumerator();
-                    while (enumerator15.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator15.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -boss3_size)
-                                       && !(point_x >= boss3_size)
-                                       && !(point_y <= -boss3_size
-                                       || point_y >= boss3_size))
-                                    {
-                                        curr_boss3_script = ((boss3_script)(enemy.GetComponent("boss3_script")));
-                                        curr_boss3_script.hp = (curr_boss3_script.hp - 10);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator16 = all_train1.GetEnumerator();
-                    while (enumerator16.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator16.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -train1_size)
-                                       && !(point_x >= train1_size)
-                                       && !(point_y <= -train1_size
-                                       || point_y >= train1_size))
-                                    {
-                                        curr_train1_script = ((train1_script)(enemy.GetComponent("train1_script")));
-                                        curr_train1_script.hp = (curr_train1_script.hp - 10);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator17 = all_train2.GetEnumerator();
-                    while (enumerator17.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator17.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -train2_size)
-                                       && !(point_x >= train2_size)
-                                       && !(point_y <= -train2_size
-                                       || point_y >= train2_size))
-                                    {
-                                        curr_train2_script = ((train2_script)(enemy.GetComponent("train2_script")));
-                                        curr_train2_script.hp = (curr_train2_script.hp - 10);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator18 = all_booth.GetEnumerator();
-                    while (enumerator18.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator18.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -booth_size)
-                                       && !(point_x >= booth_size)
-                                       && !(point_y <= -booth_size
-                                       || point_y >= booth_size))
-                                    {
-                                        curr_booth_script = ((booth_script)(enemy.GetComponent("booth_script")));
-                                        curr_booth_script.hp = (curr_booth_script.hp - 6);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator19 = all_boss5_core.GetEnumerator();
-                    while (enumerator19.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator19.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -boss5_core_size)
-                                       && !(point_x >= boss5_core_size)
-                                       && !(point_y <= -boss5_core_size
-                                       || point_y >= boss5_core_size))
-                                    {
-                                        curr_boss5_core_script = ((boss5_core_script)(enemy.GetComponent("boss5_core_script")));
-                                        curr_boss5_core_script.hp = (curr_boss5_core_script.hp - 6);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator20 = all_kosmo.GetEnumerator();
-                    while (enumerator20.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator20.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -kosmo_size)
-                                       && !(point_x >= kosmo_size)
-                                       && !(point_y <= -kosmo_size
-                                       || point_y >= kosmo_size))
-                                    {
-                                        curr_kosmo_script = ((kosmo_script)(enemy.GetComponent("kosmo_script")));
-                                        curr_kosmo_script.hp = (curr_kosmo_script.hp - 3);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    var enumerator21 = all_boss4.GetEnumerator();
-                    while (enumerator21.MoveNext())
-                    {
-                        enemy = ((GameObject)(enumerator21.Current));
-                        if ((enemy != null))
-                        {
-                            if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
-                            {
-                                if (!(enemy.transform.position.z <= my_camera.transform.position.z))
-                                {
-                                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
-                                    point_x = (pos_enemy.x - pos_bullet.x);
-                                    point_y = (pos_enemy.y - pos_bullet.y);
-                                    if (!(pos_enemy.y <= 0)
-                                       && !(pos_enemy.y >= 1)
-                                       && !(point_x <= -boss4_size)
-                                       && !(point_x >= boss4_size)
-                                       && !(point_y <= -boss4_size
-                                       || point_y >= boss4_size))
-                                    {
-                                        curr_boss4_script = ((boss4_script)(enemy.GetComponent("boss4_script")));
-                                        curr_boss4_script.hp = (curr_boss4_script.hp - 10);
-                                    }
-                                }
-                            }
-                        }
-                    }
-                    break;
                 }
+            }
+        }
+        var enumerator2 = all_f16.GetEnumerator();
+        while (enumerator2.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator2.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -f16_size)
+                       && !(point_x >= f16_size)
+                       && !(point_y <= -f16_size
+                       || point_y >= f16_size))
+                    {
+                        curr_f16_script = ((f16_script)(enemy.GetComponent("f16_script")));
+                        curr_f16_script.hp = (curr_f16_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator3 = all_ling.GetEnumerator();
+        while (enumerator3.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator3.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -ling_size)
+                       && !(point_x >= ling_size)
+                       && !(point_y <= -ling_size
+                       || point_y >= ling_size))
+                    {
+                        curr_ling_script = ((ling_script)(enemy.GetComponent("ling_script")));
+                        curr_ling_script.hp = (curr_ling_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator4 = all_mig29.GetEnumerator();
+        while (enumerator4.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator4.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -mig29_size)
+                       && !(point_x >= mig29_size)
+                       && !(point_y <= -mig29_size
+                       || point_y >= mig29_size))
+                    {
+                        curr_mig29_script = ((mig29_script)(enemy.GetComponent("mig29_script")));
+                        curr_mig29_script.hp = (curr_mig29_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator5 = all_bronco.GetEnumerator();
+        while (enumerator5.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator5.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -bronco_size)
+                       && !(point_x >= bronco_size)
+                       && !(point_y <= -bronco_size
+                       || point_y >= bronco_size))
+                    {
+                        curr_bronco_script = ((bronco_script)(enemy.GetComponent("bronco_script")));
+                        curr_bronco_script.hp = (curr_bronco_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator6 = all_stealth.GetEnumerator();
+        while (enumerator6.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator6.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -stealth_size)
+                       && !(point_x >= stealth_size)
+                       && !(point_y <= -stealth_size
+                       || point_y >= stealth_size))
+                    {
+                        curr_stealth_script = ((stealth_script)(enemy.GetComponent("stealth_script")));
+                        curr_stealth_script.hp = (curr_stealth_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator7 = all_tank2.GetEnumerator();
+        while (enumerator7.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator7.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -tank2_size)
+                       && !(point_x >= tank2_size)
+                       && !(point_y <= -tank2_size
+                       || point_y >= tank2_size))
+                    {
+                        curr_tank2_script = ((tank2_script)(enemy.GetComponent("tank2_script")));
+                        curr_tank2_script.hp = (curr_tank2_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator8 = all_f111.GetEnumerator();
+        while (enumerator8.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator8.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -f111_size)
+                       && !(point_x >= f111_size)
+                       && !(point_y <= -f111_size
+                       || point_y >= f111_size))
+                    {
+                        curr_f111_script = ((f111_script)(enemy.GetComponent("f111_script")));
+                        curr_f111_script.hp = (curr_f111_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator9 = all_gunsite.GetEnumerator();
+        while (enumerator9.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator9.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -gunsite_size)
+                       && !(point_x >= gunsite_size)
+                       && !(point_y <= -gunsite_size
+                       || point_y >= gunsite_size))
+                    {
+                        curr_gunsite_script = ((gunsite_script)(enemy.GetComponent("gunsite_script")));
+                        curr_gunsite_script.hp = (curr_gunsite_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator10 = all_mig29_2.GetEnumerator();
+        while (enumerator10.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator10.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -mig29_2_size)
+                       && !(point_x >= mig29_2_size)
+                       && !(point_y <= -mig29_2_size
+                       || point_y >= mig29_2_size))
+                    {
+                        curr_mig29_2_script = ((mig29_2_script)(enemy.GetComponent("mig29_2_script")));
+                        curr_mig29_2_script.hp = (curr_mig29_2_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator11 = all_truck.GetEnumerator();
+        while (enumerator11.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator11.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -truck_size)
+                       && !(point_x >= truck_size)
+                       && !(point_y <= -truck_size
+                       || point_y >= truck_size))
+                    {
+                        curr_truck_script = ((truck_script)(enemy.GetComponent("truck_script")));
+                        curr_truck_script.hp = (curr_truck_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator12 = all_tank3.GetEnumerator();
+        while (enumerator12.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator12.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -tank3_size)
+                       && !(point_x >= tank3_size)
+                       && !(point_y <= -tank3_size
+                       || point_y >= tank3_size))
+                    {
+                        curr_tank3_script = ((tank3_script)(enemy.GetComponent("tank3_script")));
+                        curr_tank3_script.hp = (curr_tank3_script.hp - 10);
+                    }
+                }
+            }
+        }
+        var enumerator13 = all_boss1.GetEnumerator();
+        while (enumerator13.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator13.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                    point_x = (pos_enemy.x - pos_bullet.x);
+                    point_y = (pos_enemy.y - pos_bullet.y);
+                    if (!(point_x <= -boss1_size)
+                       && !(point_x >= boss1_size)
+                       && !(point_y <= -boss1_size
+                       || point_y >= boss1_size))
+                    {
+                        curr_boss1_script = ((boss1_script)(enemy.GetComponent("boss1_script")));
+                        curr_boss1_script.hp = (curr_boss1_script.hp - 3);
+                    }
+                }
+            }
+        }
+        var enumerator14 = all_boss2.GetEnumerator();
+        while (enumerator14.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator14.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -boss2_size)
+                           && !(point_x >= boss2_size)
+                           && !(point_y <= -boss2_size
+                           || point_y >= boss2_size))
+                        {
+                            curr_boss2_script = ((boss2_script)(enemy.GetComponent("boss2_script")));
+                            curr_boss2_script.hp = (curr_boss2_script.hp - 2);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator15 = all_boss3.GetEnumerator();
+        while (enumerator15.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator15.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -boss3_size)
+                           && !(point_x >= boss3_size)
+                           && !(point_y <= -boss3_size
+                           || point_y >= boss3_size))
+                        {
+                            curr_boss3_script = ((boss3_script)(enemy.GetComponent("boss3_script")));
+                            curr_boss3_script.hp = (curr_boss3_script.hp - 10);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator16 = all_train1.GetEnumerator();
+        while (enumerator16.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator16.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -train1_size)
+                           && !(point_x >= train1_size)
+                           && !(point_y <= -train1_size
+                           || point_y >= train1_size))
+                        {
+                            curr_train1_script = ((train1_script)(enemy.GetComponent("train1_script")));
+                            curr_train1_script.hp = (curr_train1_script.hp - 10);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator17 = all_train2.GetEnumerator();
+        while (enumerator17.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator17.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -train2_size)
+                           && !(point_x >= train2_size)
+                           && !(point_y <= -train2_size
+                           || point_y >= train2_size))
+                        {
+                            curr_train2_script = ((train2_script)(enemy.GetComponent("train2_script")));
+                            curr_train2_script.hp = (curr_train2_script.hp - 10);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator18 = all_booth.GetEnumerator();
+        while (enumerator18.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator18.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -booth_size)
+                           && !(point_x >= booth_size)
+                           && !(point_y <= -booth_size
+                           || point_y >= booth_size))
+                        {
+                            curr_booth_script = ((booth_script)(enemy.GetComponent("booth_script")));
+                            curr_booth_script.hp = (curr_booth_script.hp - 6);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator19 = all_boss5_core.GetEnumerator();
+        while (enumerator19.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator19.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -boss5_core_size)
+                           && !(point_x >= boss5_core_size)
+                           && !(point_y <= -boss5_core_size
+                           || point_y >= boss5_core_size))
+                        {
+                            curr_boss5_core_script = ((boss5_core_script)(enemy.GetComponent("boss5_core_script")));
+                            curr_boss5_core_script.hp = (curr_boss5_core_script.hp - 6);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator20 = all_kosmo.GetEnumerator();
+        while (enumerator20.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator20.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -kosmo_size)
+                           && !(point_x >= kosmo_size)
+                           && !(point_y <= -kosmo_size
+                           || point_y >= kosmo_size))
+                        {
+                            curr_kosmo_script = ((kosmo_script)(enemy.GetComponent("kosmo_script")));
+                            curr_kosmo_script.hp = (curr_kosmo_script.hp - 3);
+                        }
+                    }
+                }
+            }
+        }
+        var enumerator21 = all_boss4.GetEnumerator();
+        while (enumerator21.MoveNext())
+        {
+            enemy = ((GameObject)(enumerator21.Current));
+            if ((enemy != null))
+            {
+                if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
+                {
+                    if (!(enemy.transform.position.z <= my_camera.transform.position.z))
+                    {
+                        pos_enemy = my_camera.camera.WorldToViewportPoint(enemy.transform.position);
+                        point_x = (pos_enemy.x - pos_bullet.x);
+                        point_y = (pos_enemy.y - pos_bullet.y);
+                        if (!(pos_enemy.y <= 0)
+                           && !(pos_enemy.y >= 1)
+                           && !(point_x <= -boss4_size)
+                           && !(point_x >= boss4_size)
+                           && !(point_y <= -boss4_size
+                           || point_y >= boss4_size))
+                        {
+                            curr_boss4_script = ((boss4_script)(enemy.GetComponent("boss4_script")));
+                            curr_boss4_script.hp = (curr_boss4_script.hp - 10);
+                        }
+                    }
+                }
+            }
         }
 
         screen_verefy++;

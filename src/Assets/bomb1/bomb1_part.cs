@@ -207,11 +207,8 @@ public class bomb1_part : MonoBehaviour
         speed++;
         transform.Translate(Vector3.forward*speed);
         pos_bullet = my_camera.camera.WorldToViewportPoint(transform.position);
-        GameObject enemy = default(GameObject);
-        var enumerator = all_tank1.GetEnumerator();
-        while (enumerator.MoveNext())
+        foreach (GameObject enemy in all_tank1)
         {
-            enemy = ((GameObject)(enumerator.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -230,10 +227,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator2 = all_f16.GetEnumerator();
-        while (enumerator2.MoveNext())
+        foreach (GameObject enemy in all_f16)
         {
-            enemy = ((GameObject)(enumerator2.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -252,10 +247,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator3 = all_ling.GetEnumerator();
-        while (enumerator3.MoveNext())
+        foreach (GameObject enemy in all_ling)
         {
-            enemy = ((GameObject)(enumerator3.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -274,10 +267,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator4 = all_mig29.GetEnumerator();
-        while (enumerator4.MoveNext())
+        foreach (GameObject enemy in all_mig29)
         {
-            enemy = ((GameObject)(enumerator4.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -296,10 +287,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator5 = all_bronco.GetEnumerator();
-        while (enumerator5.MoveNext())
+        foreach (GameObject enemy in all_bronco)
         {
-            enemy = ((GameObject)(enumerator5.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -318,10 +307,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator6 = all_stealth.GetEnumerator();
-        while (enumerator6.MoveNext())
+        foreach (GameObject enemy in all_stealth)
         {
-            enemy = ((GameObject)(enumerator6.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -340,10 +327,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator7 = all_tank2.GetEnumerator();
-        while (enumerator7.MoveNext())
+        foreach (GameObject enemy in all_tank2)
         {
-            enemy = ((GameObject)(enumerator7.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -362,10 +347,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator8 = all_f111.GetEnumerator();
-        while (enumerator8.MoveNext())
+        foreach (GameObject enemy in all_f111)
         {
-            enemy = ((GameObject)(enumerator8.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -384,10 +367,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator9 = all_gunsite.GetEnumerator();
-        while (enumerator9.MoveNext())
+        foreach (GameObject enemy in all_gunsite)
         {
-            enemy = ((GameObject)(enumerator9.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -406,10 +387,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator10 = all_mig29_2.GetEnumerator();
-        while (enumerator10.MoveNext())
+        foreach (GameObject enemy in all_mig29_2)
         {
-            enemy = ((GameObject)(enumerator10.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -428,10 +407,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator11 = all_truck.GetEnumerator();
-        while (enumerator11.MoveNext())
+        foreach (GameObject enemy in all_truck)
         {
-            enemy = ((GameObject)(enumerator11.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -450,10 +427,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator12 = all_tank3.GetEnumerator();
-        while (enumerator12.MoveNext())
+        foreach (GameObject enemy in all_tank3)
         {
-            enemy = ((GameObject)(enumerator12.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -472,10 +447,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator13 = all_boss1.GetEnumerator();
-        while (enumerator13.MoveNext())
+        foreach (GameObject enemy in all_boss1)
         {
-            enemy = ((GameObject)(enumerator13.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -494,10 +467,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator14 = all_boss2.GetEnumerator();
-        while (enumerator14.MoveNext())
+        foreach (GameObject enemy in all_boss2)
         {
-            enemy = ((GameObject)(enumerator14.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -521,10 +492,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator15 = all_boss3.GetEnumerator();
-        while (enumerator15.MoveNext())
+        foreach (GameObject enemy in all_boss3)
         {
-            enemy = ((GameObject)(enumerator15.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -548,10 +517,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator16 = all_train1.GetEnumerator();
-        while (enumerator16.MoveNext())
+        foreach (GameObject enemy in all_train1)
         {
-            enemy = ((GameObject)(enumerator16.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -575,10 +542,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator17 = all_train2.GetEnumerator();
-        while (enumerator17.MoveNext())
+        foreach (GameObject enemy in all_train2)
         {
-            enemy = ((GameObject)(enumerator17.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -602,10 +567,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator18 = all_booth.GetEnumerator();
-        while (enumerator18.MoveNext())
+        foreach (GameObject enemy in all_booth)
         {
-            enemy = ((GameObject)(enumerator18.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -629,10 +592,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator19 = all_boss5_core.GetEnumerator();
-        while (enumerator19.MoveNext())
+        foreach (GameObject enemy in all_boss5_core)
         {
-            enemy = ((GameObject)(enumerator19.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -656,10 +617,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator20 = all_kosmo.GetEnumerator();
-        while (enumerator20.MoveNext())
+        foreach (GameObject enemy in all_kosmo)
         {
-            enemy = ((GameObject)(enumerator20.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))
@@ -683,10 +642,8 @@ public class bomb1_part : MonoBehaviour
                 }
             }
         }
-        var enumerator21 = all_boss4.GetEnumerator();
-        while (enumerator21.MoveNext())
+        foreach (GameObject enemy in all_boss4)
         {
-            enemy = ((GameObject)(enumerator21.Current));
             if ((enemy != null))
             {
                 if (!(enemy.transform.position.z >= my_camera.transform.position.z + 450))

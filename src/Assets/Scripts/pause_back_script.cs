@@ -64,7 +64,7 @@ public class pause_back_script : MonoBehaviour
                 }
                 GameObject pause_exit = GameObject.Find("pause_exit(Clone)");
                 pause_exit_script pause_exit_script = (pause_exit_script)pause_exit.GetComponent("pause_exit_script");
-                if (!(pause_exit_script.x <= Screen.width - pause_continue_script.width - pause_continue_script.width / 3))
+                if (!(pause_exit_script.x <= Screen.width - pause_exit_script.width - pause_exit_script.width / 3))
                 {
                     pause_exit_script.x -= speed;
                     if (!(pause_exit_script.x >= Screen.width - pause_exit_script.width - pause_exit_script.width / 3))

@@ -156,6 +156,11 @@ public class button_play_mission_script : MonoBehaviour {
 				current_level = PlayerPrefs.GetString("current_level");
 				Application.LoadLevel("scene" + current_level.ToString());
 				
+				//Set bomb 1
+				if(current_level == "5" && PlayerPrefs.GetString("bomb_usual") == string.Empty){
+					PlayerPrefs.SetString("bomb_usual", "1");
+				}
+				
 				draw_loading = 1;
 		}
 		

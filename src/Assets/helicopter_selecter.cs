@@ -115,7 +115,7 @@ public class helicopter_selecter : MonoBehaviour {
 					touch_x = Input.touches[j].position.x;
 				}
 			}
-		}else{
+		}else if(drawed_x > start_x){
 			drawed_x -= 25.3f;
 			if(drawed_x < start_x){
 				drawed_x = start_x;
